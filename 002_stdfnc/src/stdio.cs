@@ -104,7 +104,7 @@ namespace stdfnc
             return BitConverter.ToInt16(buffer, bank << 16 | address);
         }
 
-        public static short ReadWord(byte[] buffer, LADRS address)
+        public static short ReadWord(this byte[] buffer, LADRS address)
         {
             return BitConverter.ToInt16(buffer, address.AbsoluteLong);
         }
@@ -114,7 +114,7 @@ namespace stdfnc
             return BitConverter.ToInt16(buffer, bank << 16 | address + (ushort)index);
         }
 
-        public static short ReadWord(byte[] buffer, LADRS address, short index)
+        public static short ReadWord(this byte[] buffer, LADRS address, short index)
         {
             return BitConverter.ToInt16(buffer, address.AbsoluteLong + index);
         }
@@ -316,7 +316,7 @@ namespace stdfnc
             return array;
         }
 
-        public static byte[] ReadBytes(byte[] buffer, LADRS address, int size)
+        public static byte[] ReadBytes(this byte[] buffer, LADRS address, int size)
         {
             byte[] array = new byte[size];
             Array.Copy(buffer, address.AbsoluteLong, array, 0, size);
@@ -494,7 +494,7 @@ namespace stdfnc
         /// This matches the short overload. Only the 16 bits are stored, so 0x1234 is written as 34
         /// 12.
         /// </summary>
-        public static void WriteWord(byte[] buffer, ushort data, byte bank, ushort address)
+        public static void WriteWord(this byte[] buffer, ushort data, byte bank, ushort address)
         {
             buffer[bank << 16 | address] = (byte)data;
             buffer[bank << 16 | address + 1] = (byte)(data >> 8);
@@ -506,7 +506,15 @@ namespace stdfnc
             buffer[(int)address + 1] = (byte)(data >> 8);
         }
 
-        public static void WriteWord(byte[] buffer, ushort data, LADRS address)
+        /// <summary>
+        /// バッファーの先頭(オフセット0)にワードを書き込みます。
+        /// </summary>
+        public static void WriteWord(this byte[] buffer, ushort data)
+        {
+            WriteWord(buffer, data, new LADRS(0));
+        }
+
+        public static void WriteWord(this byte[] buffer, ushort data, LADRS address)
         {
             buffer[(int)address] = (byte)data;
             buffer[(int)address + 1] = (byte)(data >> 8);
@@ -524,7 +532,7 @@ namespace stdfnc
             buffer[bank << 16 | address + (ushort)index + 1] = (byte)(data >> 8);
         }
 
-        public static void WriteWord(byte[] buffer, short data, LADRS address, short index)
+        public static void WriteWord(this byte[] buffer, short data, LADRS address, short index)
         {
             buffer[(int)address + index] = (byte)data;
             buffer[(int)address + index + 1] = (byte)(data >> 8);
