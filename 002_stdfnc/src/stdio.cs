@@ -26,6 +26,14 @@ namespace stdfnc
         }
 
         /// <summary>
+        /// Reads two bytes at a plain offset, as for a sprite's RAM image.
+        /// </summary>
+        public static ushort ReadUWord(byte[] buffer, int offset)
+        {
+            return BitConverter.ToUInt16(buffer, offset);
+        }
+
+        /// <summary>
         /// Addition binds tighter than shift and OR, so index is added to address before the bank
         /// is ORed in. For example, bank 0x01, address 0x8000 and index 4 give offset 0x018004.
         /// </summary>

@@ -39,6 +39,26 @@ namespace SuperGorillaMaker2
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.OpenToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.SaveToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.LevelToolStripLabel = new System.Windows.Forms.ToolStripLabel();
+            this.LevelToolStripComboBox = new System.Windows.Forms.ToolStripComboBox();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
+            this.ShowSpriteToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.SimpleSpriteToolStripButton = new System.Windows.Forms.ToolStripButton();
+            this.splitContainer1 = new System.Windows.Forms.SplitContainer();
+            this.MainPannel = new System.Windows.Forms.TabControl();
+            this.SpriteTabPage = new System.Windows.Forms.TabPage();
+            this.SpriteList = new System.Windows.Forms.ListBox();
+            this.SpriteXLabel = new System.Windows.Forms.Label();
+            this.SpriteX = new System.Windows.Forms.TextBox();
+            this.SpriteYLabel = new System.Windows.Forms.Label();
+            this.SpriteY = new System.Windows.Forms.TextBox();
+            this.ISDTabPage = new System.Windows.Forms.TabPage();
+            this.ISDGrid = new System.Windows.Forms.DataGridView();
+            this.ISDNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ISDValueColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.LevelView = new System.Windows.Forms.Panel();
+            this.LevelPanel = new System.Windows.Forms.Panel();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
@@ -46,6 +66,15 @@ namespace SuperGorillaMaker2
             this.menuStrip1.SuspendLayout();
             this.toolStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).BeginInit();
+            this.splitContainer1.Panel1.SuspendLayout();
+            this.splitContainer1.Panel2.SuspendLayout();
+            this.splitContainer1.SuspendLayout();
+            this.MainPannel.SuspendLayout();
+            this.SpriteTabPage.SuspendLayout();
+            this.ISDTabPage.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ISDGrid)).BeginInit();
+            this.LevelView.SuspendLayout();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -100,7 +129,13 @@ namespace SuperGorillaMaker2
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.OpenToolStripButton,
-            this.SaveToolStripButton});
+            this.SaveToolStripButton,
+            this.toolStripSeparator2,
+            this.LevelToolStripLabel,
+            this.LevelToolStripComboBox,
+            this.toolStripSeparator3,
+            this.ShowSpriteToolStripButton,
+            this.SimpleSpriteToolStripButton});
             resources.ApplyResources(this.toolStrip1, "toolStrip1");
             this.toolStrip1.Name = "toolStrip1";
             // 
@@ -119,6 +154,151 @@ namespace SuperGorillaMaker2
             this.SaveToolStripButton.Name = "SaveToolStripButton";
             resources.ApplyResources(this.SaveToolStripButton, "SaveToolStripButton");
             this.SaveToolStripButton.Click += new System.EventHandler(this.SaveToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            resources.ApplyResources(this.toolStripSeparator2, "toolStripSeparator2");
+            // 
+            // LevelToolStripLabel
+            // 
+            this.LevelToolStripLabel.Name = "LevelToolStripLabel";
+            resources.ApplyResources(this.LevelToolStripLabel, "LevelToolStripLabel");
+            // 
+            // LevelToolStripComboBox
+            // 
+            this.LevelToolStripComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.LevelToolStripComboBox.Name = "LevelToolStripComboBox";
+            resources.ApplyResources(this.LevelToolStripComboBox, "LevelToolStripComboBox");
+            this.LevelToolStripComboBox.SelectedIndexChanged += new System.EventHandler(this.LevelToolStripComboBox_SelectedIndexChanged);
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            resources.ApplyResources(this.toolStripSeparator3, "toolStripSeparator3");
+            // 
+            // ShowSpriteToolStripButton
+            // 
+            this.ShowSpriteToolStripButton.Checked = true;
+            this.ShowSpriteToolStripButton.CheckOnClick = true;
+            this.ShowSpriteToolStripButton.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.ShowSpriteToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.ShowSpriteToolStripButton.Image = global::SuperGorillaMaker2.Properties.Resources.ShowSpriteToolStrip;
+            this.ShowSpriteToolStripButton.Name = "ShowSpriteToolStripButton";
+            resources.ApplyResources(this.ShowSpriteToolStripButton, "ShowSpriteToolStripButton");
+            this.ShowSpriteToolStripButton.CheckedChanged += new System.EventHandler(this.ViewStyleToolStripButton_CheckedChanged);
+            // 
+            // SimpleSpriteToolStripButton
+            // 
+            this.SimpleSpriteToolStripButton.CheckOnClick = true;
+            this.SimpleSpriteToolStripButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.SimpleSpriteToolStripButton.Name = "SimpleSpriteToolStripButton";
+            resources.ApplyResources(this.SimpleSpriteToolStripButton, "SimpleSpriteToolStripButton");
+            this.SimpleSpriteToolStripButton.CheckedChanged += new System.EventHandler(this.ViewStyleToolStripButton_CheckedChanged);
+            // 
+            // splitContainer1
+            // 
+            resources.ApplyResources(this.splitContainer1, "splitContainer1");
+            this.splitContainer1.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+            this.splitContainer1.Name = "splitContainer1";
+            // 
+            // splitContainer1.Panel1
+            // 
+            this.splitContainer1.Panel1.Controls.Add(this.MainPannel);
+            // 
+            // splitContainer1.Panel2
+            // 
+            this.splitContainer1.Panel2.Controls.Add(this.LevelView);
+            // 
+            // MainPannel
+            // 
+            this.MainPannel.Controls.Add(this.SpriteTabPage);
+            this.MainPannel.Controls.Add(this.ISDTabPage);
+            resources.ApplyResources(this.MainPannel, "MainPannel");
+            this.MainPannel.Name = "MainPannel";
+            this.MainPannel.SelectedIndex = 0;
+            // 
+            // SpriteTabPage
+            // 
+            this.SpriteTabPage.Controls.Add(this.SpriteList);
+            this.SpriteTabPage.Controls.Add(this.SpriteXLabel);
+            this.SpriteTabPage.Controls.Add(this.SpriteX);
+            this.SpriteTabPage.Controls.Add(this.SpriteYLabel);
+            this.SpriteTabPage.Controls.Add(this.SpriteY);
+            resources.ApplyResources(this.SpriteTabPage, "SpriteTabPage");
+            this.SpriteTabPage.Name = "SpriteTabPage";
+            this.SpriteTabPage.UseVisualStyleBackColor = true;
+            // 
+            // SpriteList
+            // 
+            resources.ApplyResources(this.SpriteList, "SpriteList");
+            this.SpriteList.FormattingEnabled = true;
+            this.SpriteList.Name = "SpriteList";
+            this.SpriteList.SelectedIndexChanged += new System.EventHandler(this.SpriteList_SelectedIndexChanged);
+            // 
+            // SpriteXLabel
+            // 
+            resources.ApplyResources(this.SpriteXLabel, "SpriteXLabel");
+            this.SpriteXLabel.Name = "SpriteXLabel";
+            // 
+            // SpriteX
+            // 
+            resources.ApplyResources(this.SpriteX, "SpriteX");
+            this.SpriteX.Name = "SpriteX";
+            this.SpriteX.ReadOnly = true;
+            // 
+            // SpriteYLabel
+            // 
+            resources.ApplyResources(this.SpriteYLabel, "SpriteYLabel");
+            this.SpriteYLabel.Name = "SpriteYLabel";
+            // 
+            // SpriteY
+            // 
+            resources.ApplyResources(this.SpriteY, "SpriteY");
+            this.SpriteY.Name = "SpriteY";
+            this.SpriteY.ReadOnly = true;
+            // 
+            // ISDTabPage
+            // 
+            this.ISDTabPage.Controls.Add(this.ISDGrid);
+            resources.ApplyResources(this.ISDTabPage, "ISDTabPage");
+            this.ISDTabPage.Name = "ISDTabPage";
+            this.ISDTabPage.UseVisualStyleBackColor = true;
+            // 
+            // ISDGrid
+            // 
+            this.ISDGrid.AllowUserToAddRows = false;
+            this.ISDGrid.AllowUserToDeleteRows = false;
+            this.ISDGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ISDNameColumn,
+            this.ISDValueColumn});
+            resources.ApplyResources(this.ISDGrid, "ISDGrid");
+            this.ISDGrid.Name = "ISDGrid";
+            this.ISDGrid.RowHeadersVisible = false;
+            this.ISDGrid.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.ISDGrid_CellEndEdit);
+            // 
+            // ISDNameColumn
+            // 
+            resources.ApplyResources(this.ISDNameColumn, "ISDNameColumn");
+            this.ISDNameColumn.Name = "ISDNameColumn";
+            this.ISDNameColumn.ReadOnly = true;
+            // 
+            // ISDValueColumn
+            // 
+            resources.ApplyResources(this.ISDValueColumn, "ISDValueColumn");
+            this.ISDValueColumn.Name = "ISDValueColumn";
+            // 
+            // LevelView
+            // 
+            resources.ApplyResources(this.LevelView, "LevelView");
+            this.LevelView.BackColor = System.Drawing.Color.DimGray;
+            this.LevelView.Controls.Add(this.LevelPanel);
+            this.LevelView.Name = "LevelView";
+            // 
+            // LevelPanel
+            // 
+            resources.ApplyResources(this.LevelPanel, "LevelPanel");
+            this.LevelPanel.Name = "LevelPanel";
             // 
             // statusStrip1
             // 
@@ -146,6 +326,7 @@ namespace SuperGorillaMaker2
             // 
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.splitContainer1);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.toolStrip1);
             this.Controls.Add(this.menuStrip1);
@@ -157,6 +338,17 @@ namespace SuperGorillaMaker2
             this.toolStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
+            this.splitContainer1.Panel1.ResumeLayout(false);
+            this.splitContainer1.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.splitContainer1)).EndInit();
+            this.splitContainer1.ResumeLayout(false);
+            this.MainPannel.ResumeLayout(false);
+            this.SpriteTabPage.ResumeLayout(false);
+            this.SpriteTabPage.PerformLayout();
+            this.ISDTabPage.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.ISDGrid)).EndInit();
+            this.LevelView.ResumeLayout(false);
+            this.LevelView.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -178,5 +370,25 @@ namespace SuperGorillaMaker2
         internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         internal System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripLabel LevelToolStripLabel;
+        private System.Windows.Forms.ToolStripComboBox LevelToolStripComboBox;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripButton ShowSpriteToolStripButton;
+        private System.Windows.Forms.ToolStripButton SimpleSpriteToolStripButton;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        internal System.Windows.Forms.TabControl MainPannel;
+        private System.Windows.Forms.TabPage SpriteTabPage;
+        internal System.Windows.Forms.ListBox SpriteList;
+        private System.Windows.Forms.Label SpriteXLabel;
+        internal System.Windows.Forms.TextBox SpriteX;
+        private System.Windows.Forms.Label SpriteYLabel;
+        internal System.Windows.Forms.TextBox SpriteY;
+        private System.Windows.Forms.TabPage ISDTabPage;
+        private System.Windows.Forms.DataGridView ISDGrid;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ISDNameColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ISDValueColumn;
+        private System.Windows.Forms.Panel LevelView;
+        private System.Windows.Forms.Panel LevelPanel;
     }
 }

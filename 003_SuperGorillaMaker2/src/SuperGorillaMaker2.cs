@@ -1,8 +1,16 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
 using stdfnc;
+using SuperGorillaMaker2.Core.LevelLoading;
+using SuperGorillaMaker2.Core.LevelLoading.Maps;
+using SuperGorillaMaker2.Core.LevelLoading.UI;
 
 namespace SuperGorillaMaker2
 {
@@ -29,6 +37,38 @@ namespace SuperGorillaMaker2
         public static int PPURMcnt;
 
         /// <summary>
+        /// メインウィンドウ自身です(スプライトの目印が一覧や座標欄を使います)。
+        /// </summary>
+        public static SuperGorillaMaker2 obj;
+        /// <summary>
+        /// 読み込んだレベルのスプライト一覧です。
+        /// </summary>
+        public static LevelSprites lvSprite;
+        /// <summary>
+        /// 読み込んだレベルの設定です。
+        /// </summary>
+        public static LevelISD lvISD;
+
+        /// <summary>
+        /// スプライトの表示方法です。どちらも無いときは隠します。
+        /// </summary>
+        [Flags]
+        public enum ViewStyle
+        {
+            SimpleSprite = 1,
+            ShowSprite = 2,
+        }
+        public static ViewStyle VS = ViewStyle.ShowSprite;
+        /// <summary>
+        /// 切り出したドット絵です。キーは(ドット絵番号, パレット)で、レベルを読み込むたびに空にします。
+        /// </summary>
+        public static Dictionary<Point, SGraphics.SpriteImage.SpImg> SpImgCache = new Dictionary<Point, SGraphics.SpriteImage.SpImg>();
+        /// <summary>
+        /// レベル設定の表に並べる項目です。
+        /// </summary>
+        static readonly FieldInfo[] ISDFields = typeof(LevelISD).GetFields();
+
+        /// <summary>
         /// ROMの入出力です。
         /// </summary>
         ROMIO romio;
@@ -41,6 +81,7 @@ namespace SuperGorillaMaker2
         {
             InitializeComponent();
             SetROMCommands(false);
+            obj = this;
         }
 
         /// <summary>
@@ -85,6 +126,7 @@ namespace SuperGorillaMaker2
                 Project.sprites = regions[i, 1];
                 Project.value = regions[i, 2];
                 LoadValues();
+                ResetLevels();
                 SetROMCommands(true);
                 return 0;
             }
@@ -114,6 +156,7 @@ namespace SuperGorillaMaker2
         /// <returns>エラーコード(0は成功)。</returns>
         internal int SaveROM()
         {
+            WriteLevel();
             return romio.rom_save(ROM, ROMFileName);
         }
 
@@ -125,6 +168,115 @@ namespace SuperGorillaMaker2
             SaveToolStripMenuItem.Enabled = enabled;
             SaveToolStripButton.Enabled = enabled;
             ToolsToolStripMenuItem.Enabled = enabled;
+            LevelToolStripComboBox.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// レベルの選択肢(0からLevelCount-1)を作り直し、読み込んでいたレベルを閉じます。
+        /// </summary>
+        void ResetLevels()
+        {
+            lvSprite = null;
+            lvISD = null;
+            LevelToolStripComboBox.Items.Clear();
+            for (int i = 0; i < ReadValue("LevelCount"); i++)
+            {
+                LevelToolStripComboBox.Items.Add(i.ToString("X2"));
+            }
+            SpriteList.Items.Clear();
+            ISDGrid.Rows.Clear();
+            ShowSprites();
+        }
+
+        /// <summary>
+        /// レベルのスプライト一覧と設定を読み込みます。読み込んでいたレベルはROMイメージに書き戻します。
+        /// </summary>
+        internal void LoadLevel(int level)
+        {
+            WriteLevel();
+            lvSprite = new LevelSprites(level);
+            lvISD = new LevelISD(stdio.ReadUWord(ROM, new LADRS(ReadValue("LevelISDTable")), (short)(level * 2)));
+            SpImgCache.Clear();
+            SpriteList.Items.Clear();
+            foreach (var s in lvSprite.SpriteData)
+            {
+                SpriteList.Items.Add($"#{SpriteList.Items.Count}  {s.Type:X4}  {LevelSprites.FindSpriteName(s.Type)}");
+            }
+            ISDGrid.Rows.Clear();
+            foreach (var f in ISDFields)
+            {
+                ISDGrid.Rows.Add(f.Name, ISDText(f));
+            }
+            ShowSprites();
+        }
+
+        /// <summary>
+        /// 読み込んだレベルのスプライト一覧と設定をROMイメージに書き戻します。
+        /// </summary>
+        void WriteLevel()
+        {
+            lvSprite?.Write();
+            lvISD?.Write();
+        }
+
+        /// <summary>
+        /// スプライトの目印を作り直します。
+        /// </summary>
+        void ShowSprites()
+        {
+            foreach (var c in LevelPanel.Controls.OfType<Control>().ToArray())
+            {
+                c.Dispose();
+            }
+            for (int i = 0; lvSprite != null && i < lvSprite.SpriteData.Count; i++)
+            {
+                LevelPanel.Controls.Add(new LevelSpUI(lvSprite.SpriteData, i));
+            }
+        }
+
+        /// <summary>
+        /// レベル設定の項目の値を16進数で返します。
+        /// </summary>
+        string ISDText(FieldInfo f)
+        {
+            return ((IFormattable)f.GetValue(lvISD)).ToString(f.FieldType == typeof(byte) ? "X2" : "X4", null);
+        }
+
+        private void LevelToolStripComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (LevelToolStripComboBox.SelectedIndex >= 0)
+            {
+                LoadLevel(LevelToolStripComboBox.SelectedIndex);
+            }
+        }
+
+        private void ViewStyleToolStripButton_CheckedChanged(object sender, EventArgs e)
+        {
+            VS = ShowSpriteToolStripButton.Checked ? ViewStyle.ShowSprite | (SimpleSpriteToolStripButton.Checked ? ViewStyle.SimpleSprite : 0) : 0;
+            ShowSprites();
+        }
+
+        private void SpriteList_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (SpriteList.SelectedIndex >= 0)
+            {
+                SpriteX.Text = (lvSprite.SpriteData[SpriteList.SelectedIndex].X - 256).ToString();
+                SpriteY.Text = (lvSprite.SpriteData[SpriteList.SelectedIndex].Y - 256).ToString();
+            }
+        }
+
+        /// <summary>
+        /// 入力された16進数を項目に入れます。入らない値のときは元の値に戻します。
+        /// </summary>
+        private void ISDGrid_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            var f = ISDFields[e.RowIndex];
+            var cell = ISDGrid.Rows[e.RowIndex].Cells[1];
+            if (ushort.TryParse(Convert.ToString(cell.Value), NumberStyles.HexNumber, null, out ushort v) && (f.FieldType != typeof(byte) || v <= 0xFF))
+            {
+                f.SetValue(lvISD, Convert.ChangeType(v, f.FieldType));
+            }
+            cell.Value = ISDText(f);
         }
 
         private void OpenToolStripMenuItem_Click(object sender, EventArgs e)

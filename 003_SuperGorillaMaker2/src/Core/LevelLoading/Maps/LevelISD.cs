@@ -2,9 +2,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.IO.Pipes;
 
-using static SuperGorillaMaker2.Core.MapEditing;
 
-using static stdfnc.me_scp;
 using stdfnc;
 
 namespace SuperGorillaMaker2.Core.LevelLoading.Maps

@@ -114,6 +114,7 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     if (!SGM2.SpImgCache.TryGetValue(new Point(ImgId, Palette), out SpImg))
                     {
                         SpImg = SpImgExtracter.SpriteDecodeSmall(ImgId, Palette);
+                        SGM2.SpImgCache.Add(new Point(ImgId, Palette), SpImg);
                     }
                     Img = SpImg.Image;
 
