@@ -36,6 +36,8 @@ namespace SuperGorillaMaker2
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.ExitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SPC700ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.SrcEditToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.OpenToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.SaveToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -93,8 +95,23 @@ namespace SuperGorillaMaker2
             // 
             // ToolsToolStripMenuItem
             // 
+            this.ToolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.SPC700ToolStripMenuItem,
+            this.SrcEditToolStripMenuItem});
             this.ToolsToolStripMenuItem.Name = "ToolsToolStripMenuItem";
             resources.ApplyResources(this.ToolsToolStripMenuItem, "ToolsToolStripMenuItem");
+            // 
+            // SPC700ToolStripMenuItem
+            // 
+            this.SPC700ToolStripMenuItem.Name = "SPC700ToolStripMenuItem";
+            resources.ApplyResources(this.SPC700ToolStripMenuItem, "SPC700ToolStripMenuItem");
+            this.SPC700ToolStripMenuItem.Click += new System.EventHandler(this.SPC700ToolStripMenuItem_Click);
+            // 
+            // SrcEditToolStripMenuItem
+            // 
+            this.SrcEditToolStripMenuItem.Name = "SrcEditToolStripMenuItem";
+            resources.ApplyResources(this.SrcEditToolStripMenuItem, "SrcEditToolStripMenuItem");
+            this.SrcEditToolStripMenuItem.Click += new System.EventHandler(this.SrcEditToolStripMenuItem_Click);
             // 
             // toolStrip1
             // 
@@ -171,6 +188,8 @@ namespace SuperGorillaMaker2
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem ExitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ToolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem SPC700ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem SrcEditToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton OpenToolStripButton;
         private System.Windows.Forms.ToolStripButton SaveToolStripButton;

@@ -140,6 +140,16 @@ namespace SuperGorillaMaker2
             stderr.ShowErrorDialog(SaveROM());
         }
 
+        private void SPC700ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Util.ASM.SPC700.SPC700Disassembler().Show(this);
+        }
+
+        private void SrcEditToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new Util.ASM.SrcEditForm().Show(this);
+        }
+
         private void ExitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();

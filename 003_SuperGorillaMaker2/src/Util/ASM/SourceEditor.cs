@@ -95,6 +95,7 @@ namespace SuperGorillaMaker2.Util.ASM
 
 			this.TextChanged += new EventHandler(this.SourceEditor_TextChanged);
 			this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.SourceEditor_PreviewKeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SourceEditor_KeyDown);
 			Ls.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Ls_KeyDown);
 		}
 
@@ -133,12 +134,12 @@ namespace SuperGorillaMaker2.Util.ASM
 
 			//単語の区切りを見つける
 			int pos_last = this.SelectionStart;
-			// Words are split at the last space, tab or CRLF; with none, the word starts at index
-			// 0.
+			// Words are split at the last space, tab or line break; with none, the word starts at
+			// index 0.
 			string text = this.Text.Substring(0, pos_last);
 
-			//位置初期化
-			int pos_first = 0;
+			//位置初期化(区切りがなければ-1)
+			int pos_first = -1;
 
 			//unicode区切り
 			if (pos_first < text.LastIndexOf(" "))
@@ -147,8 +148,8 @@ namespace SuperGorillaMaker2.Util.ASM
 			if (pos_first < text.LastIndexOf("\t"))
 				pos_first = text.LastIndexOf("\t");
 			//改行
-			if (pos_first < text.LastIndexOf("\r\n"))
-				pos_first = text.LastIndexOf("\r\n");
+			if (pos_first < text.LastIndexOf("\n"))
+				pos_first = text.LastIndexOf("\n");
 
 			if (pos_first < pos_last)
 			{
@@ -156,7 +157,7 @@ namespace SuperGorillaMaker2.Util.ASM
 				{
 					// Exceptions from the substring and the search are swallowed, so a bad range
 					// just leaves the list unchanged.
-					this._CurrentText = text.Substring(pos_first + 1, pos_last - pos_first);
+					this._CurrentText = text.Substring(pos_first + 1, pos_last - pos_first - 1);
 
 					//検索実行し結果が見つかったら
 					if (this.GetAutoCompleteList(FindType.Initials))
@@ -221,7 +222,8 @@ namespace SuperGorillaMaker2.Util.ASM
 			}
 
 			// While the list is visible, Enter and Tab accept a word, Up and Down move the
-			// selection, Left and Right are blocked, and any other key closes the list.
+			// selection, Left and Right are blocked, and any other key closes the list (the key
+			// still reaches the text).
 			switch (e.KeyCode)
 			{
 				//Enterキーなら
@@ -312,7 +314,6 @@ namespace SuperGorillaMaker2.Util.ASM
 					//Lbが表示されているなら非表示に
 					if (this.Ls.Visible)
 					{
-						e.SuppressKeyPress = true;
 						this.Ls.Visible = false;
 					}
 					break;
@@ -370,18 +371,18 @@ namespace SuperGorillaMaker2.Util.ASM
 			//現在の入力位置に挿入している文字列を含む文章を取得
 			string text = this.Text.Substring(0, pos_last);
 
-			//区切り
-			int pos_first = 0;
+			//区切り(なければ-1)
+			int pos_first = -1;
 			if (pos_first < text.LastIndexOf(" "))
 				pos_first = text.LastIndexOf(" ");
 			if (pos_first < text.LastIndexOf("\t"))
 				pos_first = text.LastIndexOf("\t");
-			if (pos_first < text.LastIndexOf("\r\n"))
-				pos_first = text.LastIndexOf("\r\n");
+			if (pos_first < text.LastIndexOf("\n"))
+				pos_first = text.LastIndexOf("\n");
 
 			//区切り文字から入力した文字列までを選択
-			this.SelectionStart = pos_first;
-			this.SelectionLength = pos_last - pos_first;
+			this.SelectionStart = pos_first + 1;
+			this.SelectionLength = pos_last - pos_first - 1;
 
 			//選択したテキストをアイテムリストのテキストに切り替える
 			this.SelectedText = Ls.SelectedItem.ToString();
