@@ -48,9 +48,9 @@ namespace Tests
         [Fact]
         public void Spc700_Disassemble_WrapsTargetsAndStopsAtRomEnd()
         {
-            var rom = new byte[] { 0xFE, 0x80, 0x2E, 0x10, 0x7F, 0xE9, 0x34, 0x12, 0x2A, 0x00, 0xFF, 0x3F, 0x00 };
+            var rom = new byte[] { 0xFE, 0x80, 0x2E, 0x10, 0x7F, 0xE9, 0x34, 0x12, 0x2A, 0x00, 0xFF, 0x8F, 0x00, 0xF2, 0x3F, 0x00 };
             Assert.Equal(new[] { "0000\tFE 80\t\tDBNZ\tY,$FF82", "0002\t2E 10 7F\tCBNE\t$10,$0084", "0005\tE9 34 12\tMOV\tX,$1234",
-                "0008\t2A 00 FF\tOR1\tC,/$1F00.7", "000B\t3F 00 00\tCALL\t$0000" }, SPC700Disassembler.Disassemble(rom, 0, 0x100, 0, false));
+                "0008\t2A 00 FF\tOR1\tC,/$1F00.7", "000B\t8F 00 F2\tMOV\t$F2,#$00", "000E\t3F 00 00\tCALL\t$0000" }, SPC700Disassembler.Disassemble(rom, 0, 0x100, 0, false));
             Assert.Equal(new[] { "FFFE\t2F 01\t\tBRA $0001" }, SPC700Disassembler.Disassemble(new byte[] { 0x2F, 0x01 }, 0, 2, 0xFFFE, true));
             Assert.Empty(SPC700Disassembler.Disassemble(rom, 20, 4, 0, false));
         }
