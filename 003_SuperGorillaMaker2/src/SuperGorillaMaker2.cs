@@ -144,5 +144,13 @@ namespace SuperGorillaMaker2
         {
             Close();
         }
+
+        private void BananaPatternToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (var dialog = new Util.Banana.BananaPattern())
+            {
+                dialog.ShowDialog(this);
+            }
+        }
     }
 }
