@@ -38,6 +38,7 @@ namespace SuperGorillaMaker2
             this.ToolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SPC700ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SrcEditToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.BananaPatternToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.OpenToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.SaveToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -126,7 +127,8 @@ namespace SuperGorillaMaker2
             // 
             this.ToolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.SPC700ToolStripMenuItem,
-            this.SrcEditToolStripMenuItem});
+            this.SrcEditToolStripMenuItem,
+            this.BananaPatternToolStripMenuItem});
             this.ToolsToolStripMenuItem.Name = "ToolsToolStripMenuItem";
             resources.ApplyResources(this.ToolsToolStripMenuItem, "ToolsToolStripMenuItem");
             // 
@@ -141,6 +143,12 @@ namespace SuperGorillaMaker2
             this.SrcEditToolStripMenuItem.Name = "SrcEditToolStripMenuItem";
             resources.ApplyResources(this.SrcEditToolStripMenuItem, "SrcEditToolStripMenuItem");
             this.SrcEditToolStripMenuItem.Click += new System.EventHandler(this.SrcEditToolStripMenuItem_Click);
+            // 
+            // BananaPatternToolStripMenuItem
+            // 
+            this.BananaPatternToolStripMenuItem.Name = "BananaPatternToolStripMenuItem";
+            resources.ApplyResources(this.BananaPatternToolStripMenuItem, "BananaPatternToolStripMenuItem");
+            this.BananaPatternToolStripMenuItem.Click += new System.EventHandler(this.BananaPatternToolStripMenuItem_Click);
             // 
             // toolStrip1
             // 
@@ -382,6 +390,7 @@ namespace SuperGorillaMaker2
         private System.Windows.Forms.ToolStripMenuItem ToolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SPC700ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SrcEditToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem BananaPatternToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton OpenToolStripButton;
         private System.Windows.Forms.ToolStripButton SaveToolStripButton;
