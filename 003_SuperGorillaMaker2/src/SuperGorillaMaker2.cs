@@ -144,5 +144,18 @@ namespace SuperGorillaMaker2
         {
             Close();
         }
+
+        /// <summary>
+        /// 開いているROMのグラフィックエディタを開きます(開いていれば前に出します)。
+        /// </summary>
+        private void GFXeditorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (SGraphics.Editor.GFXeditor.obj == null || SGraphics.Editor.GFXeditor.obj.IsDisposed)
+            {
+                SGraphics.Editor.GFXeditor.obj = new SGraphics.Editor.GFXeditor();
+            }
+            SGraphics.Editor.GFXeditor.obj.Show();
+            SGraphics.Editor.GFXeditor.obj.Activate();
+        }
     }
 }

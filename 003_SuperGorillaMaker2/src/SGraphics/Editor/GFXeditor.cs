@@ -266,6 +266,10 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 		/// across tab switches. The palette tab uses spritePalEditor and the sprite image tab uses
 		/// spriteImgEditor, each with its own state.
 		/// </summary>
+		/// <summary>
+		/// 開いているグラフィックエディタです。メインウィンドウが作るときに設定し、各タブのエディタはここからフォームを使います。
+		/// </summary>
+		public static GFXeditor obj;
 		private SNESGraphics snesGraphics = new SNESGraphics();
 		private SpritePalEdit spritePalEditor = new SpritePalEdit();
 		private FGPalEdit fgPalEditor = new FGPalEdit();
