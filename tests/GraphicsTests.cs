@@ -69,7 +69,7 @@ namespace Tests
         {
             var f = Open(out var rom);
             var ed = Editor<SpritePalEdit>(f, "spritePalEditor");
-            Assert.Equal(new[] { "x1", "x2", "x4" }, f.SpImgZoomSelA.Items.Cast<string>());
+            Assert.Equal(new[] { "×1", "×2", "×4" }, f.SpImgZoomSelA.Items.Cast<string>());
             f.SpPalNoBoxA.Text = "0";
             f.SpImgNoBoxA.Text = "1";
             Call(f, "SpPalLoadA_Click");

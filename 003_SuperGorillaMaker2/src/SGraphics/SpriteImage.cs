@@ -186,8 +186,8 @@ namespace SuperGorillaMaker2.SGraphics
             {
                 left = Math.Min(left, x);
                 top = Math.Min(top, y);
-                right = Math.Max(right, x + 8);
-                bottom = Math.Max(bottom, y + 8);
+                right = Math.Max(right, Math.Min(x + 8, 256));
+                bottom = Math.Max(bottom, Math.Min(y + 8, 256));
             }
             if (right <= left || bottom <= top)
             {

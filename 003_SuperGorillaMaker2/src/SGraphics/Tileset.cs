@@ -122,7 +122,7 @@ namespace SuperGorillaMaker2.SGraphics
                 Chunk c = Chunks[i];
                 var data = new byte[c.Length];
                 Array.Copy(VRAM, Start(c), data, 0, c.Length);
-                if (c.Packed)
+                if (c.Packed && data.Length > 0)
                 {
                     data = new compress().DataCompress(data, Project.CurrentDirectory + "\\cmp.exe", 1);
                     if (data.Length > c.Size) { over.Add(c); data = new byte[0]; }
