@@ -39,6 +39,7 @@ namespace SuperGorillaMaker2
             this.SPC700ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SrcEditToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BananaPatternToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.GFXeditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.OpenToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.SaveToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -128,7 +129,8 @@ namespace SuperGorillaMaker2
             this.ToolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.SPC700ToolStripMenuItem,
             this.SrcEditToolStripMenuItem,
-            this.BananaPatternToolStripMenuItem});
+            this.BananaPatternToolStripMenuItem,
+            this.GFXeditorToolStripMenuItem});
             this.ToolsToolStripMenuItem.Name = "ToolsToolStripMenuItem";
             resources.ApplyResources(this.ToolsToolStripMenuItem, "ToolsToolStripMenuItem");
             // 
@@ -149,6 +151,12 @@ namespace SuperGorillaMaker2
             this.BananaPatternToolStripMenuItem.Name = "BananaPatternToolStripMenuItem";
             resources.ApplyResources(this.BananaPatternToolStripMenuItem, "BananaPatternToolStripMenuItem");
             this.BananaPatternToolStripMenuItem.Click += new System.EventHandler(this.BananaPatternToolStripMenuItem_Click);
+            // 
+            // GFXeditorToolStripMenuItem
+            // 
+            this.GFXeditorToolStripMenuItem.Name = "GFXeditorToolStripMenuItem";
+            resources.ApplyResources(this.GFXeditorToolStripMenuItem, "GFXeditorToolStripMenuItem");
+            this.GFXeditorToolStripMenuItem.Click += new System.EventHandler(this.GFXeditorToolStripMenuItem_Click);
             // 
             // toolStrip1
             // 
@@ -391,6 +399,7 @@ namespace SuperGorillaMaker2
         private System.Windows.Forms.ToolStripMenuItem SPC700ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SrcEditToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem BananaPatternToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem GFXeditorToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton OpenToolStripButton;
         private System.Windows.Forms.ToolStripButton SaveToolStripButton;
