@@ -105,7 +105,10 @@ namespace SuperGorillaMaker2.SGraphics
             return ok;
         }
 
-        private static int Start(Chunk c)
+        /// <summary>
+        /// 塊が置かれるVRAMのバイト位置です。
+        /// </summary>
+        public static int Start(Chunk c)
         {
             return (c.VRAMAddress * 2) & 0xFFFF;
         }

@@ -23,9 +23,12 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
         private SNESGraphics snesGraphics = new SNESGraphics();
 
-        public void PalLoad()
+        /// <summary>
+        /// adrs(16進、省略時はFGPalAdrsBoxA)の128色を読み込みます。
+        /// </summary>
+        public void PalLoad(string adrs = null)
         {
-            try { Address = new LADRS(Convert.ToInt32(GFXeditor.obj.FGPalAdrsBoxA.Text, 16)); }
+            try { Address = new LADRS(Convert.ToInt32(adrs ?? GFXeditor.obj.FGPalAdrsBoxA.Text, 16)); }
             catch
             {
                 MessageBox.Show(TextResource.InvalidArgumentException1);
@@ -39,13 +42,13 @@ namespace SuperGorillaMaker2.SGraphics.Editor
         }
 
         /// <summary>
-        /// 128色を16x8の升目(1つ16ピクセル)に並べます。
+        /// 128色を16x8の升目(1つ16ピクセル)にbox(省略時はFGPalPreviewA)へ並べます。
         /// </summary>
-        public void PalShow()
+        public void PalShow(PictureBox box = null)
         {
             var graph = new byte[16, 8];
             for (int i = 0; i < 128; i++) { graph[i % 16, i / 16] = (byte)i; }
-            GFXeditor.obj.FGPalPreviewA.Image = snesGraphics.SetTileColor(graph, Pal, 4);
+            (box ?? GFXeditor.obj.FGPalPreviewA).Image = snesGraphics.SetTileColor(graph, Pal, 4);
         }
 
         /// <summary>
