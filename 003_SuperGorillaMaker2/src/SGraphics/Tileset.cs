@@ -112,16 +112,18 @@ namespace SuperGorillaMaker2.SGraphics
 
         /// <summary>
         /// リストと、各塊のVRAMの範囲をROMへ書き戻します。圧縮する塊はcmp.exeで圧縮し、元のサイズに収まるときだけ書きます。
+        /// fromバイト目からlengthバイト(64KiBで折り返します)を指定すると、そこに重なる塊の中身だけを書きます。
         /// </summary>
         /// <returns>収まらずに元のままにした塊。</returns>
-        public List<Chunk> Write()
+        public List<Chunk> Write(int from = 0, int length = 0x10000)
         {
             var over = new List<Chunk>();
             for (int i = 0; i < Chunks.Count; i++)
             {
                 Chunk c = Chunks[i];
-                var data = new byte[c.Length];
-                Array.Copy(VRAM, Start(c), data, 0, c.Length);
+                bool overlap = ((Start(c) - from) & 0xFFFF) < length || ((from - Start(c)) & 0xFFFF) < c.Length;
+                var data = new byte[overlap ? c.Length : 0];
+                Array.Copy(VRAM, Start(c), data, 0, data.Length);
                 if (c.Packed && data.Length > 0)
                 {
                     data = new compress().DataCompress(data, Project.CurrentDirectory + "\\cmp.exe", 1);

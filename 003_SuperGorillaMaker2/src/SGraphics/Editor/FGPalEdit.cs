@@ -25,17 +25,27 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
         public void PalLoad()
         {
-            try { Address = new LADRS(Convert.ToInt32(GFXeditor.obj.FGPalAdrsBoxA.Text, 16)); }
+            PalLoad(GFXeditor.obj.FGPalAdrsBoxA.Text);
+        }
+
+        /// <summary>
+        /// 16進のアドレスadrsから128色を読みます(背景のタブも使います)。
+        /// </summary>
+        /// <returns>アドレスが読めないときfalse。</returns>
+        public bool PalLoad(string adrs)
+        {
+            try { Address = new LADRS(Convert.ToInt32(adrs, 16)); }
             catch
             {
                 MessageBox.Show(TextResource.InvalidArgumentException1);
-                return;
+                return false;
             }
             for (int i = 0; i < 128; i++)
             {
                 Pal128[i] = stdio.ReadUWord(SGM2.ROM, Address, (short)(i * 2));
                 Pal[i] = snesGraphics.DecodeRGB555(Pal128[i]);
             }
+            return true;
         }
 
         /// <summary>

@@ -304,6 +304,11 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 			{
 			PPURMselect.Items.Add(i.ToString("X2"));
 			}
+			// The background tab's layers are BG1-BG3. It starts at method 00 and BG1, and draws
+			// nothing until a tileset is loaded.
+			BGselect.Items.AddRange(new object[] { "BG1", "BG2", "BG3" });
+			BGselect.SelectedIndex = 0;
+			if (PPURMselect.Items.Count > 0) { PPURMselect.SelectedIndex = 0; }
 		}
 
 		private void MainTabControll_SelectedIndexChanged(object sender, System.EventArgs e)
