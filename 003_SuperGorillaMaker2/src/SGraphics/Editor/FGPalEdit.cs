@@ -24,21 +24,23 @@ namespace SuperGorillaMaker2.SGraphics.Editor
         private SNESGraphics snesGraphics = new SNESGraphics();
 
         /// <summary>
-        /// adrs(16進、省略時はFGPalAdrsBoxA)の128色を読み込みます。
+        /// adrs(16進、省略時はFGPalAdrsBoxA)の128色を読み込みます(タイルセット・背景のタブも使います)。
         /// </summary>
-        public void PalLoad(string adrs = null)
+        /// <returns>アドレスが読めないときfalse。</returns>
+        public bool PalLoad(string adrs = null)
         {
             try { Address = new LADRS(Convert.ToInt32(adrs ?? GFXeditor.obj.FGPalAdrsBoxA.Text, 16)); }
             catch
             {
                 MessageBox.Show(TextResource.InvalidArgumentException1);
-                return;
+                return false;
             }
             for (int i = 0; i < 128; i++)
             {
                 Pal128[i] = stdio.ReadUWord(SGM2.ROM, Address, (short)(i * 2));
                 Pal[i] = snesGraphics.DecodeRGB555(Pal128[i]);
             }
+            return true;
         }
 
         /// <summary>
