@@ -6,19 +6,19 @@ using SuperGorillaMaker2;
 using SuperGorillaMaker2.Util.ASM;
 using SuperGorillaMaker2.Util.ASM.SPC700;
 using Xunit;
+using static Tests.App;
 
 namespace Tests
 {
     public class AsmTests
     {
-        static T F<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(o, args);
 
         static T OpenTool<T>(string item) where T : Form
         {
             var main = App.Open(RomImage.Create(), out _);
             main.Show();
-            F<ToolStripMenuItem>(main, item).PerformClick();
+            Field<ToolStripMenuItem>(main, item).PerformClick();
             Application.DoEvents();
             return Application.OpenForms.OfType<T>().Single();
         }
@@ -29,18 +29,18 @@ namespace Tests
             var form = OpenTool<SPC700Disassembler>("SPC700ToolStripMenuItem");
             byte[] code = { 0x3F, 0x0B, 0x04, 0x10, 0xFE, 0x03, 0x12, 0x03, 0x0A, 0x34, 0xA5, 0x6F };
             code.CopyTo(SuperGorillaMaker2.SuperGorillaMaker2.ROM, 0x3F0000);
-            F<NumericUpDown>(form, "OffsetUpDown").Value = 0x3F0000;
-            F<NumericUpDown>(form, "LengthUpDown").Value = code.Length;
-            F<NumericUpDown>(form, "ApuUpDown").Value = 0x400;
-            F<Button>(form, "DisButton").PerformClick();
-            var page = F<DisassemblePage>(form, "Page");
+            Field<NumericUpDown>(form, "OffsetUpDown").Value = 0x3F0000;
+            Field<NumericUpDown>(form, "LengthUpDown").Value = code.Length;
+            Field<NumericUpDown>(form, "ApuUpDown").Value = 0x400;
+            Field<Button>(form, "DisButton").PerformClick();
+            var page = Field<DisassemblePage>(form, "Page");
             Assert.Equal(new[] { "0400\t3F 0B 04\tCALL\t$040B", "0403\t10 FE\t\tBPL\t$0403", "0405\t03 12 03\tBBS\t$12.0,$040B",
                 "0408\t0A 34 A5\tOR1\tC,$0534.5", "040B\t6F\t\tRET" }, page.Items.Cast<string>());
             page.SelectedIndex = 0;
             Call(page, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
             Assert.Equal(4, page.SelectedIndex);
             Assert.Equal(0x400, (int)page.CallStack.Single());
-            F<CheckBox>(form, "StyleCheck").Checked = true;
+            Field<CheckBox>(form, "StyleCheck").Checked = true;
             Assert.Equal("0400\t3F 0B 04\tJSR $040B", page.Items[0]);
             Project.MainForm.Close();
         }
@@ -59,8 +59,8 @@ namespace Tests
         public void SourceEditor_CompletesMnemonicsWhileTyping()
         {
             var form = OpenTool<SrcEditForm>("SrcEditToolStripMenuItem");
-            var ed = F<SrcEditTabpage>(form, "srcEditTabpage1").Editor;
-            var ls = F<ListBox>(ed, "Ls");
+            var ed = Field<SrcEditTabpage>(form, "srcEditTabpage1").Editor;
+            var ls = Field<ListBox>(ed, "Ls");
             void Type(string s) { ed.SelectionStart = ed.TextLength; ed.SelectedText = s; }
             KeyEventArgs Key(Control c, Keys k) { var e = new KeyEventArgs(k); Call(c, "OnKeyDown", e); return e; }
             Type("LD");
@@ -94,7 +94,7 @@ namespace Tests
             var ed = new SourceEditor { AutoCompleteItems = new[] { "LDA", "PLA", "RTL", "XCE" } };
             ed.GetType().GetField("_CurrentText", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ed, word);
             Assert.Equal(found, ed.GetAutoCompleteList(type));
-            Assert.Equal(items, string.Join(",", F<ListBox>(ed, "Ls").Items.Cast<string>()));
+            Assert.Equal(items, string.Join(",", Field<ListBox>(ed, "Ls").Items.Cast<string>()));
         }
     }
 }

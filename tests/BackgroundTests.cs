@@ -1,20 +1,18 @@
-using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using cmpio;
 using SuperGorillaMaker2;
 using SuperGorillaMaker2.SGraphics;
 using SuperGorillaMaker2.SGraphics.Editor;
 using Xunit;
+using static Tests.App;
 using SGM2 = SuperGorillaMaker2.SuperGorillaMaker2;
 
 namespace Tests
 {
     public class BackgroundTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         const int PPURM1 = 0x350010, List1 = 0x370200, Chars1 = 0x373000, Map1 = 0x374000;
 
         /// <summary>
@@ -45,52 +43,37 @@ namespace Tests
             GraphicsRom.Words(image, PPURM1 + 1, 0x7C00, 0x0000);
             GraphicsRom.Words(image, PPURM1 + 6, 0x7800, 0x1000);
             image[PPURM1 + 10] = 1;
-            var main = App.Open(image, out _);
-            typeof(SGM2).GetMethod("GFXeditorToolStripMenuItem_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
-            Application.DoEvents();
-            rom = (byte[])SGM2.ROM.Clone();
-            var f = GFXeditor.obj;
+            var f = OpenGFXeditor(image, out rom);
             f.FGPalAdrsBoxC.Text = "390000";
             f.PPURMselect.SelectedIndex = 1;
             return f;
         }
 
-        static void Call(GFXeditor f, string handler, EventArgs e = null)
-        {
-            typeof(GFXeditor).GetMethod(handler, Any).Invoke(f, new object[] { null, e ?? EventArgs.Empty });
-        }
-
-        static T Field<T>(GFXeditor f, string name) => (T)typeof(GFXeditor).GetField(name, Any).GetValue(f);
-
-        static MouseEventArgs At(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-
         static int Col(int i) => new SNESGraphics().DecodeRGB555((ushort)(i * 0x0101)).ToArgb();
 
         static int Pixel(PictureBox box, int x, int y) => ((Bitmap)box.Image).GetPixel(x, y).ToArgb();
-
-        static int[] Changed(byte[] before) => Enumerable.Range(0, before.Length).Where(i => before[i] != SGM2.ROM[i]).ToArray();
 
         [Fact]
         public void Tilemap_DrawsEntries_PaintsAndWritesBackRepacked()
         {
             var f = Open(out var rom);
             f.TilesetNoBoxC.Text = "1";
-            Call(f, "TileMapLoad_Click");
+            Handler(f, "TileMapLoad_Click");
             Assert.Equal(new Size(256, 256), f.BGImagePreview.Image.Size);
             Assert.Equal(new[] { Col(7), Col(32 + 7), Col(16 + 8) }, new[] { Pixel(f.BGImagePreview, 7, 0), Pixel(f.BGImagePreview, 8, 0), Pixel(f.BGImagePreview, 16, 0) });
             f.PaletSel.SelectedIndex = 3;
             Assert.Equal(Col(48 + 10), Pixel(f.BGTilechipBox, 8 + 2, 5));
 
             // キャラクタ2をパレット3・優先度・左右反転で、(5, 3)から(6, 3)へドラッグして塗ります(離した後は塗りません)
-            Call(f, "BGTilechipBox_MouseClick", At(17, 1));
+            Handler(f, "BGTilechipBox_MouseClick", At(17, 1));
             Field<CheckBox>(f, "Hflip").Checked = true;
             Field<CheckBox>(f, "SetPriority").Checked = true;
-            Call(f, "BGImagePreview_MouseClick", At(41, 25));
-            Call(f, "BGImagePreview_MouseMove", At(49, 25));
-            Call(f, "BGImagePreview_MouseUp", At(49, 25));
-            Call(f, "BGImagePreview_MouseMove", At(57, 25));
+            Handler(f, "BGImagePreview_MouseClick", At(41, 25));
+            Handler(f, "BGImagePreview_MouseMove", At(49, 25));
+            Handler(f, "BGImagePreview_MouseUp", At(49, 25));
+            Handler(f, "BGImagePreview_MouseMove", At(57, 25));
             Assert.Equal(Col(48 + 3), Pixel(f.BGImagePreview, 48, 24));
-            Call(f, "TilemapWrite_Click");
+            Handler(f, "TilemapWrite_Click");
             var map = (byte[])Map.Clone();
             GraphicsRom.Words(map, (3 * 32 + 5) * 2, 0x6C02, 0x6C02);
             Assert.Equal(0x800, decmp.ExpandData(SGM2.ROM, new LADRS(Map1), out var unpacked));
@@ -116,7 +99,7 @@ namespace Tests
                 d.WriteButton.PerformClick();
             };
             timer.Start();
-            Call(f, "PPURMedit_Click");
+            Handler(f, "PPURMedit_Click");
             timer.Dispose();
             Assert.Equal("01 7C00 0000 0 7800 1000 1 0", shown);
             Assert.Equal(new[] { PPURM1 + 7, PPURM1 + 15 }, Changed(rom));
@@ -127,17 +110,17 @@ namespace Tests
             SGM2.Tilesetcnt = 2;
             var info = Field<TextBox>(f, "BGInfo");
             f.TilesetNoBoxC.Text = "5";
-            Call(f, "TileMapLoad_Click");
+            Handler(f, "TileMapLoad_Click");
             Assert.Equal("0001", f.TilesetNoBoxC.Text);
             Assert.StartsWith(string.Format(TextResource.BGInfo4, "0001"), info.Text);
-            Call(f, "NextTilemap_Click");
+            Handler(f, "NextTilemap_Click");
             Assert.StartsWith(string.Format(TextResource.BGInfo2, "0001"), info.Text);
-            Call(f, "PrevTilemap_Click");
-            Call(f, "PrevTilemap_Click");
+            Handler(f, "PrevTilemap_Click");
+            Handler(f, "PrevTilemap_Click");
             Assert.Equal("0000", f.TilesetNoBoxC.Text);
             Assert.StartsWith(string.Format(TextResource.BGInfo1, "0000"), info.Text);
             f.TilesetNoBoxC.Text = "G";
-            Call(f, "TileMapLoad_Click");
+            Handler(f, "TileMapLoad_Click");
             Assert.Equal(TextResource.BGInfo3, info.Text);
             f.Close();
         }

@@ -1,7 +1,7 @@
-using System.Reflection;
 using System.Windows.Forms;
 using SuperGorillaMaker2.Util.Banana;
 using Xunit;
+using static Tests.App;
 using SGM2 = SuperGorillaMaker2.SuperGorillaMaker2;
 
 namespace Tests
@@ -26,19 +26,17 @@ namespace Tests
             return dialog;
         }
 
-        static T Get<T>(BananaPattern d, string name) => (T)typeof(BananaPattern).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(d);
-        static void Call(BananaPattern d, string name, params object[] args) => typeof(BananaPattern).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(d, args);
-        static void Select(BananaPattern d, int no) => Get<ComboBox>(d, "BananaSelect").SelectedIndex = no;
-        static string Text(BananaPattern d, string box) => Get<TextBox>(d, box).Text;
-        static bool[,] Cells(BananaPattern d) => Get<SuperGorillaMaker2.Core.LevelLoading.LevelBananas.BananaPattern>(d, "BP").Pattern;
-        static void Mouse(BananaPattern d, string ev, MouseButtons b, int x, int y) => Call(d, "PatternBox_" + ev, null, new MouseEventArgs(b, 1, x, y, 0));
+        static void Select(BananaPattern d, int no) => Field<ComboBox>(d, "BananaSelect").SelectedIndex = no;
+        static string Text(BananaPattern d, string box) => Field<TextBox>(d, box).Text;
+        static bool[,] Cells(BananaPattern d) => Field<SuperGorillaMaker2.Core.LevelLoading.LevelBananas.BananaPattern>(d, "BP").Pattern;
+        static void Mouse(BananaPattern d, string ev, MouseButtons b, int x, int y) => Handler(d, "PatternBox_" + ev, At(x, y, b));
 
         [Fact]
         public void SelectSet_ReadsCellsColumnWiseBottomFirst_PaintAndApplyWriteThemBack()
         {
             using (var d = Open())
             {
-                Assert.Equal("Banana set 01", Get<ComboBox>(d, "BananaSelect").Items[1]);
+                Assert.Equal("Banana set 01", Field<ComboBox>(d, "BananaSelect").Items[1]);
                 Select(d, 0);
                 Assert.Equal(new[,] { { false, true }, { true, false }, { false, true } }, Cells(d));
                 Select(d, 1);
@@ -52,7 +50,7 @@ namespace Tests
                 Mouse(d, "MouseMove", MouseButtons.None, 4, 4); // ボタンを離した後は変わりません
                 Mouse(d, "MouseDown", MouseButtons.Right, 4, 28);
                 Mouse(d, "MouseUp", MouseButtons.Right, 4, 28);
-                Call(d, "Apply_Click", null, null);
+                Handler(d, "Apply_Click");
                 var b = SGM2.BananaSetsBase.Bank << 16;
                 Assert.Equal(new byte[] { 2, 5, 0xE1, 0x02, 0x19 }, new[] { SGM2.ROM[b | 0x110], SGM2.ROM[b | 0x111], SGM2.ROM[b | 0x112], SGM2.ROM[b | 0x113], SGM2.ROM[b | 0x102] });
                 Select(d, 0);
@@ -69,10 +67,10 @@ namespace Tests
             {
                 Select(d, 0);
                 Assert.Equal("0100", Text(d, "AddressBox"));
-                Get<TextBox>(d, "WidthBox").Text = "40";
-                Get<TextBox>(d, "HeightBox").Text = "30";
-                Get<TextBox>(d, "AddressBox").Text = "0200";
-                Call(d, "ApplyReload_Click", null, null);
+                Field<TextBox>(d, "WidthBox").Text = "40";
+                Field<TextBox>(d, "HeightBox").Text = "30";
+                Field<TextBox>(d, "AddressBox").Text = "0200";
+                Handler(d, "ApplyReload_Click");
                 int t = SGM2.BananaSetsBase, b = t & 0xFF0000;
                 Assert.Equal(new byte[] { 0xC0, 0x01, 0xD0, 0x00, 31, 23 }, new[] { SGM2.ROM[t], SGM2.ROM[t + 1], SGM2.ROM[t + 2], SGM2.ROM[t + 3], SGM2.ROM[b | 0x200], SGM2.ROM[b | 0x201] });
                 Assert.Equal(new[] { "31", "23", "0200", "92" }, new[] { Text(d, "WidthBox"), Text(d, "HeightBox"), Text(d, "AddressBox"), Text(d, "CurSizeBox") });

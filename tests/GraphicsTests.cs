@@ -1,78 +1,27 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms;
 using cmpio;
 using SuperGorillaMaker2;
 using SuperGorillaMaker2.SGraphics;
 using SuperGorillaMaker2.SGraphics.Editor;
 using Xunit;
+using static Tests.App;
 using SGM2 = SuperGorillaMaker2.SuperGorillaMaker2;
 
 namespace Tests
 {
     public class GraphicsTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-        /// <summary>
-        /// 合成ROMを開き、メインウィンドウのToolsからグラフィックエディタを開きます。
-        /// </summary>
-        static GFXeditor Open(out byte[] rom)
-        {
-            var main = App.Open(GraphicsRom.Create(), out _);
-            typeof(SGM2).GetMethod("GFXeditorToolStripMenuItem_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
-            GFXeditor.obj.Show();
-            Application.DoEvents();
-            rom = (byte[])SGM2.ROM.Clone();
-            return GFXeditor.obj;
-        }
-
-        static void Call(GFXeditor f, string handler, EventArgs e = null)
-        {
-            typeof(GFXeditor).GetMethod(handler, Any).Invoke(f, new object[] { null, e ?? EventArgs.Empty });
-        }
-
-        static T Editor<T>(GFXeditor f, string field) => (T)typeof(GFXeditor).GetField(field, Any).GetValue(f);
-
-        static MouseEventArgs At(int x, int y) => new MouseEventArgs(MouseButtons.Left, 1, x, y, 0);
-
-        /// <summary>
-        /// actionが出すメッセージボックスの文を返し、閉じます。
-        /// </summary>
-        static string Message(Action action)
-        {
-            string text = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
-                {
-                    text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-                    box.Close();
-                }
-            };
-            timer.Start();
-            action();
-            timer.Dispose();
-            return text;
-        }
-
-        /// <summary>
-        /// ROMのうち変わったバイトの位置です。
-        /// </summary>
-        static int[] Changed(byte[] before) => Enumerable.Range(0, before.Length).Where(i => before[i] != SGM2.ROM[i]).ToArray();
-
         [Fact]
         public void SpritePalettes_LoadStepPickChangeWrite()
         {
-            var f = Open(out var rom);
-            var ed = Editor<SpritePalEdit>(f, "spritePalEditor");
+            var f = OpenGFXeditor(GraphicsRom.Create(), out var rom);
+            var ed = Field<SpritePalEdit>(f, "spritePalEditor");
             Assert.Equal(new[] { "×1", "×2", "×4" }, f.SpImgZoomSelA.Items.Cast<string>());
             f.SpPalNoBoxA.Text = "0";
             f.SpImgNoBoxA.Text = "1";
-            Call(f, "SpPalLoadA_Click");
+            Handler(f, "SpPalLoadA_Click");
             Assert.Equal("360000", f.SpPalAdrsBoxA.Text);
             Assert.Equal(Enumerable.Range(1, 15).Select(i => (ushort)(i * 0x0842)), ed.Pal16);
             Assert.Equal(ed.Pal[3].ToArgb(), ((Bitmap)f.SpPalPreviewA.Image).GetPixel(2 * 16 + 8, 8).ToArgb());
@@ -82,31 +31,31 @@ namespace Tests
             f.SpImgZoomSelA.SelectedIndex = 1;
             Assert.Equal(512, f.SpImgPreviewA.Image.Width);
 
-            Call(f, "NextSpPalA_Click");
+            Handler(f, "NextSpPalA_Click");
             Assert.Equal("01", f.SpPalNoBoxA.Text);
             Assert.Equal("36001E", f.SpPalAdrsBoxA.Text);
-            Call(f, "SpPalPreview_MouseDown", At(40, 5));
+            Handler(f, "SpPalPreview_MouseDown", At(40, 5));
             Assert.Equal(6, f.SpPalR.Value);
             f.SpPalR.Value = 31; f.SpPalG.Value = 1; f.SpPalB.Value = 2;
-            Call(f, "SpPalColApply_Click");
-            Call(f, "SpPalWriteA_Click");
+            Handler(f, "SpPalColApply_Click");
+            Handler(f, "SpPalWriteA_Click");
             Assert.Equal(new[] { 0x36001E + 4, 0x36001E + 5 }, Changed(rom));
             Assert.Equal(0x083F, SGM2.ROM[0x36001E + 4] | SGM2.ROM[0x36001E + 5] << 8);
             Assert.Equal(ed.Pal[3].ToArgb(), ((Bitmap)f.SpPalPreviewA.Image).GetPixel(2 * 16 + 8, 8).ToArgb());
 
             f.SpPalNoBoxA.Text = "G1";
-            Assert.Equal(TextResource.InvalidArgumentException1, Message(() => Call(f, "SpPalLoadA_Click")));
+            Assert.Equal(TextResource.InvalidArgumentException1, Message(() => Handler(f, "SpPalLoadA_Click")));
             f.Close();
         }
 
         [Fact]
         public void TerrainPalettes_LoadShowTilesetPickChangeWrite()
         {
-            var f = Open(out var rom);
-            var ed = Editor<FGPalEdit>(f, "fgPalEditor");
+            var f = OpenGFXeditor(GraphicsRom.Create(), out var rom);
+            var ed = Field<FGPalEdit>(f, "fgPalEditor");
             f.FGPalAdrsBoxA.Text = "390000";
             f.TilesetNoBoxA.Text = "0";
-            Call(f, "FGPalLoadA_Click");
+            Handler(f, "FGPalLoadA_Click");
             Assert.Equal(Enumerable.Range(0, 128).Select(i => (ushort)(i * 0x0101)), ed.Pal128);
             Assert.Equal(ed.Pal[19].ToArgb(), ((Bitmap)f.FGPalPreviewA.Image).GetPixel(3 * 16 + 1, 16 + 1).ToArgb());
             // 4bppはパレット1の16色: 普通の塊のキャラクタ0は色5、圧縮した塊(キャラクタ128から)は色0, 1, …
@@ -124,13 +73,13 @@ namespace Tests
             Assert.Equal(ed.Pal[17].ToArgb(), img.GetPixel(0, 0).ToArgb());
             Assert.Equal(ed.Pal[18].ToArgb(), img.GetPixel(16, 0).ToArgb());
 
-            Call(f, "NextTilesetA_Click");
+            Handler(f, "NextTilesetA_Click");
             Assert.Equal("0001", f.TilesetNoBoxA.Text);
-            Call(f, "FGPalPreview_MouseDown", At(50, 20));
+            Handler(f, "FGPalPreview_MouseDown", At(50, 20));
             Assert.Equal(19, ed.sel);
             f.FGPalR.Value = 1; f.FGPalG.Value = 2; f.FGPalB.Value = 3;
-            Call(f, "FGPalColApply_Click");
-            Call(f, "FGPalWriteA_Click");
+            Handler(f, "FGPalColApply_Click");
+            Handler(f, "FGPalWriteA_Click");
             Assert.Equal(new[] { 0x390000 + 38, 0x390000 + 39 }, Changed(rom));
             Assert.Equal(0x0C41, SGM2.ROM[0x390000 + 38] | SGM2.ROM[0x390000 + 39] << 8);
             f.Close();
@@ -139,7 +88,7 @@ namespace Tests
         [Fact]
         public void SpriteDecodeSmall_CutsTheTilesBox()
         {
-            Open(out _).Close();
+            OpenGFXeditor(GraphicsRom.Create(), out _).Close();
             var sp = new SpriteImage().SpriteDecodeSmall(1, 0);
             Assert.Equal(new Size(0x20, 0x20), sp.Image.Size);
             Assert.Equal(new Point(-0x10, -0x10), sp.Center);
@@ -150,7 +99,7 @@ namespace Tests
         [Fact]
         public void Tileset_LoadsChunksAndWritesThemBack()
         {
-            Open(out var rom).Close();
+            OpenGFXeditor(GraphicsRom.Create(), out var rom).Close();
             var ts = new Tileset(0);
             Assert.Equal(GraphicsRom.List0, (int)ts.ListAddress);
             Assert.Equal(new[] { (GraphicsRom.Plain0, false, 0x100, 0), (GraphicsRom.Packed0, true, ts.Chunks[1].Size, 0x800) },

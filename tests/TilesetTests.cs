@@ -1,13 +1,13 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using cmpio;
 using SuperGorillaMaker2;
 using SuperGorillaMaker2.SGraphics;
 using SuperGorillaMaker2.SGraphics.Editor;
 using Xunit;
+using static Tests.App;
 using SGM2 = SuperGorillaMaker2.SuperGorillaMaker2;
 
 namespace Tests
@@ -17,7 +17,6 @@ namespace Tests
     /// </summary>
     public class TilesetTests
     {
-        const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
         GFXeditor f;
         TilesetImgEdit ed;
         byte[] rom;
@@ -27,46 +26,20 @@ namespace Tests
         /// </summary>
         public TilesetTests()
         {
-            var main = App.Open(GraphicsRom.Create(), out _);
-            typeof(SGM2).GetMethod("GFXeditorToolStripMenuItem_Click", Any).Invoke(main, new object[] { null, EventArgs.Empty });
-            f = GFXeditor.obj;
-            f.Show();
+            f = OpenGFXeditor(GraphicsRom.Create(), out rom);
             f.MainTabControll.SelectedIndex = 3;
-            ed = (TilesetImgEdit)typeof(GFXeditor).GetField("tilesetImgEditor", Any).GetValue(f);
-            rom = (byte[])SGM2.ROM.Clone();
+            ed = Field<TilesetImgEdit>(f, "tilesetImgEditor");
             Call("TilesetLoadB_Click");
         }
 
-        void Call(string handler, EventArgs e = null, object sender = null)
-        {
-            typeof(GFXeditor).GetMethod(handler, Any).Invoke(f, new[] { sender, e ?? EventArgs.Empty });
-        }
+        void Call(string handler, EventArgs e = null, object sender = null) => Handler(f, handler, e, sender);
 
-        void Mouse(string handler, int x, int y) => Call("TilesetTileEditBox_Mouse" + handler, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        void Mouse(string handler, int x, int y) => Call("TilesetTileEditBox_Mouse" + handler, At(x, y));
 
         /// <summary>
         /// handlerが出すメッセージボックスの文を返し(出なければnull)、閉じます。
         /// </summary>
-        string Message(string handler)
-        {
-            string text = null;
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        text = (string)box.GetType().GetField("msgbox_text", Any).GetValue(box);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                Call(handler);
-            }
-            return text;
-        }
-
-        int[] Changed() => Enumerable.Range(0, rom.Length).Where(i => rom[i] != SGM2.ROM[i]).ToArray();
+        string Message(string handler) => App.Message(() => Call(handler));
 
         [Fact]
         public void ChunkList_LoadAddApplyDeleteWrite()
@@ -77,7 +50,7 @@ namespace Tests
             Assert.Equal(24, f.TileListBox.Items.Count);
             Assert.Equal("080  0800", f.TileListBox.Items[8]);
             f.TilesetDataList.SelectedIndex = 1;
-            var packed = (CheckBox)typeof(GFXeditor).GetField("IsComplesedBox", Any).GetValue(f);
+            var packed = Field<CheckBox>(f, "IsComplesedBox");
             Assert.Equal(new[] { "372000", "0800" }, new[] { f.DataAdrsBox.Text, f.VRAMEntryBox.Text });
             Assert.True(packed.Checked);
 
@@ -95,7 +68,7 @@ namespace Tests
             Assert.Null(Message("TilesetWriteB_Click"));
             Assert.Equal(new[] { (GraphicsRom.Plain0, false, 0x100, 0), (GraphicsRom.Plain0, false, 0x20, 0x400) },
                 new Tileset(0).Chunks.Select(c => ((int)c.Address, c.Packed, c.Size, c.VRAMAddress)));
-            Assert.All(Changed(), i => Assert.InRange(i, GraphicsRom.List0 + 8, GraphicsRom.List0 + 18));
+            Assert.All(Changed(rom), i => Assert.InRange(i, GraphicsRom.List0 + 8, GraphicsRom.List0 + 18));
             f.Close();
         }
 
@@ -105,7 +78,7 @@ namespace Tests
             // パレット1の色3を選び、普通の塊のキャラクタ1の左上に鉛筆で点を打ちます
             f.FGPalAdrsBoxB.Text = "390000";
             Call("FGpalLoadB_Click");
-            Call("FGPalPreviewB_MouseClick", new MouseEventArgs(MouseButtons.Left, 1, 3 * 16 + 1, 16 + 1, 0));
+            Call("FGPalPreviewB_MouseClick", At(3 * 16 + 1, 16 + 1));
             Assert.Equal(ed.Palette.Pal[19], f.SelectedColorBoxB.BackColor);
             f.TileListBox.SelectedIndex = 1;
             Mouse("Down", 5, 5); Mouse("Up", 5, 5);
@@ -123,7 +96,7 @@ namespace Tests
             Call("TilesetTileWrite_Click");
             Assert.Null(Message("TilesetWriteB_Click"));
             Assert.Equal(plain, SGM2.ROM.Skip(GraphicsRom.Plain0).Take(0x100));
-            Assert.All(Changed().Where(i => i < GraphicsRom.Packed0), i => Assert.InRange(i, GraphicsRom.Plain0 + 0x20, GraphicsRom.Plain0 + 0x3F));
+            Assert.All(Changed(rom).Where(i => i < GraphicsRom.Packed0), i => Assert.InRange(i, GraphicsRom.Plain0 + 0x20, GraphicsRom.Plain0 + 0x3F));
             Assert.Equal(0x200, decmp.ExpandData(SGM2.ROM, new LADRS(GraphicsRom.Packed0), out var unpacked));
             Assert.Equal(Enumerable.Repeat((byte)3, 8), Enumerable.Range(0, 8).Select(x => new SNESGraphics().TileDecode4bpp(unpacked, new LADRS(0x40))[x, 0]));
             Assert.Equal(GraphicsRom.Chars(16, 0).Where((b, i) => i < 0x40 || i >= 0x60), unpacked.Where((b, i) => i < 0x40 || i >= 0x60));
@@ -149,7 +122,7 @@ namespace Tests
             // パレットとタイルセットを地形パレットのタブへ渡します
             Call("FGPalEditButton_Click");
             Assert.Equal(1, f.MainTabControll.SelectedIndex);
-            Assert.Equal(ed.Palette.Pal128, ((FGPalEdit)typeof(GFXeditor).GetField("fgPalEditor", Any).GetValue(f)).Pal128);
+            Assert.Equal(ed.Palette.Pal128, Field<FGPalEdit>(f, "fgPalEditor").Pal128);
             f.Close();
         }
     }
