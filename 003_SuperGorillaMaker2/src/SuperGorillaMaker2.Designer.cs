@@ -36,6 +36,7 @@ namespace SuperGorillaMaker2
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.ExitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.DisAssemblerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
             this.OpenToolStripButton = new System.Windows.Forms.ToolStripButton();
             this.SaveToolStripButton = new System.Windows.Forms.ToolStripButton();
@@ -93,8 +94,16 @@ namespace SuperGorillaMaker2
             // 
             // ToolsToolStripMenuItem
             // 
+            this.ToolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.DisAssemblerToolStripMenuItem});
             this.ToolsToolStripMenuItem.Name = "ToolsToolStripMenuItem";
             resources.ApplyResources(this.ToolsToolStripMenuItem, "ToolsToolStripMenuItem");
+            // 
+            // DisAssemblerToolStripMenuItem
+            // 
+            this.DisAssemblerToolStripMenuItem.Name = "DisAssemblerToolStripMenuItem";
+            resources.ApplyResources(this.DisAssemblerToolStripMenuItem, "DisAssemblerToolStripMenuItem");
+            this.DisAssemblerToolStripMenuItem.Click += new System.EventHandler(this.DisAssemblerToolStripMenuItem_Click);
             // 
             // toolStrip1
             // 
@@ -171,6 +180,7 @@ namespace SuperGorillaMaker2
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem ExitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ToolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DisAssemblerToolStripMenuItem;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton OpenToolStripButton;
         private System.Windows.Forms.ToolStripButton SaveToolStripButton;

@@ -36,6 +36,10 @@ namespace SuperGorillaMaker2
         /// 開いているROMのファイル名です。
         /// </summary>
         string ROMFileName;
+        /// <summary>
+        /// 65816逆アセンブラのウィンドウです(一つだけ開きます)。
+        /// </summary>
+        Util.ASM._65816.DisAssembler disAssembler;
 
         public SuperGorillaMaker2()
         {
@@ -143,6 +147,17 @@ namespace SuperGorillaMaker2
         private void ExitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
+        }
+
+        private void DisAssemblerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // 逆アセンブラは逆アセンブルのたびに ROM を読み直します
+            if (disAssembler == null || disAssembler.IsDisposed)
+            {
+                disAssembler = new Util.ASM._65816.DisAssembler();
+            }
+            disAssembler.Show(this);
+            disAssembler.Activate();
         }
     }
 }

@@ -50,10 +50,10 @@ namespace SuperGorillaMaker2.Util.ASM._65816
        3, 2, 1, 2, 1, 1, 1, 1, 1, 0,
        2, 0, 0, 2, 2, 2, 3, 1, 1, 1,
        1, 1, 1, 1, 1, 0, 2, 0, 0, 2,
-       2, 2, 3, 2, 1, 1, 1, 2, 1, 1,
+       2, 2, 3, 2, 1, 1, 1, 1, 1, 1,
        1, 0, 2, 0, 0, 2, 2, 2, 3, 1,
        1, 1, 1, 1, 1, 1, 1, 0, 2, 0,
-       0, 2, 2, 2, 3, 2, 1, 1, 1, 2,
+       0, 2, 2, 2, 3, 2, 1, 1, 1, 1,
        1, 1, 1, 0, 2, 0, 0, 2, 2, 2,
        3, 1, 1, 1, 1, 2, 1, 1, 1, 0,
        2, 0, 0, 2, 2, 2, 3 };
@@ -186,6 +186,8 @@ namespace SuperGorillaMaker2.Util.ASM._65816
         {
             LADRS CurAdrs = new LADRS(StartAdrs);
             Int32 EndAdrs = StartAdrs + DisAsmSize;
+            // 行を足すたびにリストを並べ直さないようにします(Monoでは一行ごとに全行を測ります)
+            dp.output.BeginUpdate();
             try
             {
                 do
@@ -229,19 +231,18 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                             // 0xC2 clears the flag bits given in its operand. A set bit 0x20 makes
                             // the accumulator and memory 16-bit, and a set bit 0x10 makes the
                             // index registers 16-bit. For example, C2 30 makes both wide. An unset
-                            // bit leaves its flag as it was only by chance, because both flags are
-                            // assigned here either way.
-                            MemoryWide = ((REGI & 0x20) != 0) ? true : false;
-                            bIdx = ((REGI & 0x10) != 0) ? true : false;
+                            // bit leaves its flag as it was.
+                            MemoryWide = ((REGI & 0x20) != 0) ? true : MemoryWide;
+                            bIdx = ((REGI & 0x10) != 0) ? true : bIdx;
                             ++CurAdrs;
                             continue;
                         case 0xE2:
                             dp.output.Items.Add(string.Format(OpcodeGrammar.Mnem[OC], CurAdrs.AbsoluteLong, OC, membuf[++CurAdrs]));
                             REGI = membuf[CurAdrs];
                             // 0xE2 is the reverse of 0xC2: a set bit narrows its register. E2 20
-                            // gives MemoryWide false and bIdx true.
-                            MemoryWide = ((REGI & 0x20) == 0) ? true : false;
-                            bIdx = ((REGI & 0x10) == 0) ? true : false;
+                            // gives MemoryWide false and leaves bIdx as it was.
+                            MemoryWide = ((REGI & 0x20) == 0) ? MemoryWide : false;
+                            bIdx = ((REGI & 0x10) == 0) ? bIdx : false;
                             ++CurAdrs;
                             continue;
                         case 0x10:
@@ -258,9 +259,10 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                             // signed offset. For example, F0 05 at 8000 reads the operand at 8001,
                             // the inner ++ moves to 8002, and the target is 8007. F0 FB at 8000
                             // gives 8002 - 5 = 7FFD. CurAdrs is already past the instruction here,
-                            // so this case has no trailing ++CurAdrs.
+                            // so this case has no trailing ++CurAdrs. CurAdrs itself crosses into the
+                            // next bank, so a branch at the end of a bank does not start it again.
                             dp.output.Items.Add(string.Format(OpcodeGrammar.Mnem[OC], CurAdrs.AbsoluteLong, OC, REL = membuf[++CurAdrs],
-                                ++CurAdrs.Absolute + ((REL < 0x80) ? REL : REL - 0x100)));
+                                (++CurAdrs).Absolute + ((REL < 0x80) ? REL : REL - 0x100)));
                             continue;
                         case 0x82:
                             // BRL's offset is a signed 16-bit little-endian word, read before the
@@ -268,7 +270,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                             // plus that offset. For example, 82 00 01 at 8000 gives 8003 + 0x100 =
                             // 8103.
                             Int16 w = BitConverter.ToInt16(membuf, (Int32)CurAdrs + 1);
-                            dp.output.Items.Add(string.Format(OpcodeGrammar.Mnem[OC], CurAdrs.AbsoluteLong, OC, membuf[++CurAdrs], membuf[++CurAdrs], ++CurAdrs.Absolute + w));
+                            dp.output.Items.Add(string.Format(OpcodeGrammar.Mnem[OC], CurAdrs.AbsoluteLong, OC, membuf[++CurAdrs], membuf[++CurAdrs], (++CurAdrs).Absolute + w));
                             continue;
                         default:
                             Int32 NUM = this.ORnum[OC];
@@ -308,6 +310,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                     ++CurAdrs;
                 }
             }
+            dp.output.EndUpdate();
         }
 
         private void textBox1_TextChanged(object sender, System.EventArgs e)
@@ -404,8 +407,10 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             int SelectedIndex = dp.output.SelectedIndex;
             // Removes the selected row and every row after it, so the new decode replaces them in
             // place.
+            dp.output.BeginUpdate();
             while (dp.output.Items.Count >= SelectedIndex + 1)
                 dp.output.Items.RemoveAt(dp.output.Items.Count - 1);
+            dp.output.EndUpdate();
             membuf_create();
             switch (Reg)
             {
@@ -431,8 +436,10 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             int Adrs = Convert.ToInt32(((string)dp.output.SelectedItem).Substring(0, 6), 16);
             int EndAdrs = Convert.ToInt32(((string)dp.output.Items[dp.output.Items.Count - 1]).Substring(0, 6), 16);
             int SelectedIndex = dp.output.SelectedIndex;
+            dp.output.BeginUpdate();
             while (dp.output.Items.Count >= SelectedIndex + 1)
                 dp.output.Items.RemoveAt(dp.output.Items.Count - 1);
+            dp.output.EndUpdate();
             membuf_create();
             // Emits the selected byte as DATA and restarts one byte later. This is how the listing
             // is realigned when an opcode was misread.
@@ -457,8 +464,10 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             int Adrs = Convert.ToInt32(((string)dp.output.SelectedItem).Substring(0, 6), 16);
             int EndAdrs = Convert.ToInt32(((string)dp.output.Items[dp.output.Items.Count - 1]).Substring(0, 6), 16);
             int SelectedIndex = dp.output.SelectedIndex;
+            dp.output.BeginUpdate();
             while (dp.output.Items.Count >= SelectedIndex + 1)
                 dp.output.Items.RemoveAt(dp.output.Items.Count - 1);
+            dp.output.EndUpdate();
             membuf_create();
             // Same as From1byteAfter, but two bytes are shown as DATA before decoding resumes.
             dp.output.Items.Add(Adrs.ToString("X6") + "\t" + membuf[Adrs++].ToString("X2") + "\t\t" + "DATA");
@@ -483,8 +492,10 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             int Adrs = Convert.ToInt32(((string)dp.output.SelectedItem).Substring(0, 6), 16);
             int EndAdrs = Convert.ToInt32(((string)dp.output.Items[dp.output.Items.Count - 1]).Substring(0, 6), 16);
             int SelectedIndex = dp.output.SelectedIndex;
+            dp.output.BeginUpdate();
             while (dp.output.Items.Count >= SelectedIndex + 1)
                 dp.output.Items.RemoveAt(dp.output.Items.Count - 1);
+            dp.output.EndUpdate();
             membuf_create();
             // Same again with three DATA bytes.
             dp.output.Items.Add(Adrs.ToString("X6") + "\t" + membuf[Adrs++].ToString("X2") + "\t\t" + "DATA");
@@ -523,6 +534,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             }
 
             byte OpeCode = (byte)this.OC.SelectedIndex;
+            SearchList.BeginUpdate();
             // Searches begin at 0x800000, so only banks 80-FF of the map are scanned.
             int StartAdrs = 0x800000;
             switch (ORnum[OpeCode])
@@ -766,6 +778,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                 default:
                     break;
             }
+            SearchList.EndUpdate();
             info.Text = TextResource.SearchFinished;
         }
 
@@ -789,6 +802,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
 
             // Each search runs only if its checkbox is ticked. All of them add to the same
             // SearchList.
+            SearchList.BeginUpdate();
             SearchJump(JMP, SearchAdrs, 0x4C);
             SearchJumpLong(JML, SearchAdrs, 0x5C);
             SearchJump(JSR, SearchAdrs, 0x20);
@@ -803,6 +817,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             SearchBranch(BCS, SearchAdrs, 0xB0);
             SearchBranch(BVS, SearchAdrs, 0x70);
             SearchBranch(BVC, SearchAdrs, 0x50);
+            SearchList.EndUpdate();
 
             info.Text = TextResource.SearchFinished;
         }
