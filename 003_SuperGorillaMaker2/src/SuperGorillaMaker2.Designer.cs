@@ -36,6 +36,7 @@ namespace SuperGorillaMaker2
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.ExitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ToolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.DisAssemblerToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SPC700ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SrcEditToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.BananaPatternToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -127,6 +128,7 @@ namespace SuperGorillaMaker2
             // ToolsToolStripMenuItem
             // 
             this.ToolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.DisAssemblerToolStripMenuItem,
             this.SPC700ToolStripMenuItem,
             this.SrcEditToolStripMenuItem,
             this.BananaPatternToolStripMenuItem,
@@ -157,6 +159,12 @@ namespace SuperGorillaMaker2
             this.GFXeditorToolStripMenuItem.Name = "GFXeditorToolStripMenuItem";
             resources.ApplyResources(this.GFXeditorToolStripMenuItem, "GFXeditorToolStripMenuItem");
             this.GFXeditorToolStripMenuItem.Click += new System.EventHandler(this.GFXeditorToolStripMenuItem_Click);
+            // 
+            // DisAssemblerToolStripMenuItem
+            // 
+            this.DisAssemblerToolStripMenuItem.Name = "DisAssemblerToolStripMenuItem";
+            resources.ApplyResources(this.DisAssemblerToolStripMenuItem, "DisAssemblerToolStripMenuItem");
+            this.DisAssemblerToolStripMenuItem.Click += new System.EventHandler(this.DisAssemblerToolStripMenuItem_Click);
             // 
             // toolStrip1
             // 
@@ -396,6 +404,7 @@ namespace SuperGorillaMaker2
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripMenuItem ExitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ToolsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem DisAssemblerToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SPC700ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SrcEditToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem BananaPatternToolStripMenuItem;

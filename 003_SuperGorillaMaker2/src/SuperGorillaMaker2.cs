@@ -76,6 +76,10 @@ namespace SuperGorillaMaker2
         /// 開いているROMのファイル名です。
         /// </summary>
         string ROMFileName;
+        /// <summary>
+        /// 65816逆アセンブラのウィンドウです(一つだけ開きます)。
+        /// </summary>
+        Util.ASM._65816.DisAssembler disAssembler;
 
         public SuperGorillaMaker2()
         {
@@ -326,6 +330,17 @@ namespace SuperGorillaMaker2
             }
             SGraphics.Editor.GFXeditor.obj.Show();
             SGraphics.Editor.GFXeditor.obj.Activate();
+        }
+
+        private void DisAssemblerToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // 逆アセンブラは逆アセンブルのたびに ROM を読み直します
+            if (disAssembler == null || disAssembler.IsDisposed)
+            {
+                disAssembler = new Util.ASM._65816.DisAssembler();
+            }
+            disAssembler.Show(this);
+            disAssembler.Activate();
         }
     }
 }
