@@ -180,15 +180,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Ladrs_MasksTo24BitsAndKeepsBankOnAbsolute()
+        public void Ladrs_MasksTo24BitsAndStepsIntoNextBank()
         {
             var a = new LADRS(0x7F12FFFF);
             Assert.Equal(0x12FFFF, (int)a);
-            a.Absolute++;
-            Assert.Equal(0x120000, a.AbsoluteLong);
             a++;
-            Assert.Equal(0x12, (byte)a);
-            Assert.Equal(0x0001, a.Absolute);
+            Assert.Equal(0x13, (byte)a);
+            Assert.Equal(0x0000, a.Absolute);
         }
     }
 

@@ -27,7 +27,6 @@ public struct LADRS
     public ushort Absolute
     {
         get { return (ushort)adrs; }
-        set { adrs = (adrs & 0xFF0000) | value; }
     }
 
     /// <summary>
