@@ -274,10 +274,7 @@ namespace SuperGorillaMaker2.SGraphics.Editor
         /// </summary>
         private void PaletteButton1_Click(object sender, EventArgs e)
         {
-            var tools = new[] { PencilButton1, LineButton1, RectangleButton1, FillRectangleButton1, CircleButton1, FillCircleButton1, FillButton1, SelectButton1 };
-            if (Array.IndexOf(tools, sender) < 0) { return; }
-            foreach (var t in tools) { t.Checked = t == sender; }
-            spriteImgEditor.Tool.Current = (TileTool.Tool)Array.IndexOf(tools, sender);
+            spriteImgEditor.Tool.Choose(new[] { PencilButton1, LineButton1, RectangleButton1, FillRectangleButton1, CircleButton1, FillCircleButton1, FillButton1, SelectButton1 }, sender);
         }
 
         private void SpTileEditBox_MouseDown(object sender, MouseEventArgs e)

@@ -312,9 +312,7 @@ namespace SuperGorillaMaker2.SGraphics.Editor
         private void PaletteButton2_Click(object sender, EventArgs e)
         {
             // ボタンはTileTool.Toolの順(選択のボタンはありません)
-            var buttons = new[] { PencilButton2, LineButton2, RectangleButton2, FillRectangleButton2, CircleButton2, FillCircleButton2, FillButton2 };
-            foreach (var b in buttons) { b.Checked = b == sender; }
-            tilesetImgEditor.Tool.Current = (TileTool.Tool)Array.IndexOf(buttons, sender);
+            tilesetImgEditor.Tool.Choose(new[] { PencilButton2, LineButton2, RectangleButton2, FillRectangleButton2, CircleButton2, FillCircleButton2, FillButton2 }, sender);
         }
 
         private void ShowGridB_CheckedChanged(object sender, EventArgs e)
