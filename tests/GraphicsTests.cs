@@ -31,8 +31,10 @@ namespace Tests
             f.SpImgZoomSelA.SelectedIndex = 1;
             Assert.Equal(512, f.SpImgPreviewA.Image.Width);
 
+            SGM2.SpPaletteCnt = 2;
             Handler(f, "NextSpPalA_Click");
-            Assert.Equal("01", f.SpPalNoBoxA.Text);
+            Handler(f, "NextSpPalA_Click");
+            Assert.Equal("01", f.SpPalNoBoxA.Text); // 最後のパレットで止まる
             Assert.Equal("36001E", f.SpPalAdrsBoxA.Text);
             Handler(f, "SpPalPreview_MouseDown", At(40, 5));
             Assert.Equal(6, f.SpPalR.Value);
@@ -73,8 +75,10 @@ namespace Tests
             Assert.Equal(ed.Pal[17].ToArgb(), img.GetPixel(0, 0).ToArgb());
             Assert.Equal(ed.Pal[18].ToArgb(), img.GetPixel(16, 0).ToArgb());
 
+            SGM2.Tilesetcnt = 2;
             Handler(f, "NextTilesetA_Click");
-            Assert.Equal("0001", f.TilesetNoBoxA.Text);
+            Handler(f, "NextTilesetA_Click");
+            Assert.Equal("0001", f.TilesetNoBoxA.Text); // 最後のタイルセットで止まる
             Handler(f, "FGPalPreview_MouseDown", At(50, 20));
             Assert.Equal(19, ed.sel);
             f.FGPalR.Value = 1; f.FGPalG.Value = 2; f.FGPalB.Value = 3;

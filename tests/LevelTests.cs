@@ -23,13 +23,13 @@ namespace Tests
             }
             W(0x3A0000, 0x1000); // SpriteTable
             W(0x3A1000, 1, 0x180, 0x140, 0x8000, 2, 0x200, 0x1A0, 0x801C, 3, 0x280, 0x180, 0x8020, 0);
-            W(0x3B8000, 0x1A, 8, 0x1C, 1, 0x36, 3, 0x8012, 0x2000); // SpriteBank
+            W(0x3B8000, 0x1A, 8, 0x1C, 1, 0x36, 3, 0x8012, 0x6000); // SpriteBank(左右反転)
             W(0x3B801C, 0x8012, 0x2000);
             W(0x3B8020, 0, 0x140, 0x1A, 4, 0x42, 0x37, 0x8046, 0);
             W(0x39F006, 2 * 4); // AutoCannon
             W(0x380006, 0x2000); W(0x382000, 1 * 4); // AnimationTable
             W(0x3C0004, 0x1000, 0xFC, 0x2000, 0xFC); // SpImgBase: 16x16, 32x16
-            W(0x3C1000, 1); W(0x3C1008, 0x7078);
+            W(0x3C1000, 1); W(0x3C1008, 0x7078); r[0x3C100A] = 0x80; // 左上の1ドットだけ色1
             W(0x3C2000, 2); W(0x3C2008, 0x7070, 0x7080);
             W(0x3E0000, 0x1000); // LevelISDTable
             for (int i = 0; i < 21; i++) { r[0x3E1000 + i] = (byte)(i + 1); }
@@ -56,6 +56,14 @@ namespace Tests
                 Assert.Equal(new System.Drawing.Rectangle(112, 24, 32, 48), M(0).Bounds);
                 Assert.Equal(new System.Drawing.Rectangle(238, 116, 36, 44), M(1).Bounds);
                 Assert.Equal(new System.Drawing.Rectangle(360, 88, 48, 48), M(2).Bounds);
+                // 左右反転したドット絵(8, 24に描く)では色1のドットが右端に来る
+                var img = (System.Drawing.Bitmap)((PictureBox)M(0)).Image;
+                Assert.Equal((0, 255), (img.GetPixel(8, 24).A, img.GetPixel(8 + 15, 24).A));
+                Fire(M(0), "MouseHover");
+                Assert.Equal("Sprite #0  X: 128  Y: 64", form.toolStripStatusLabel1.Text);
+                Fire(M(0), "MouseDown", 5, 5);
+                Fire(M(0), "MouseMove", 35, 15);
+                Assert.Equal(("158", "74"), (form.SpriteX.Text, form.SpriteY.Text));
 
                 Fire(M(1), "MouseHover");
                 Assert.Equal("Sprite #1  X: 256  Y: 160", form.toolStripStatusLabel1.Text);
@@ -70,7 +78,9 @@ namespace Tests
                 Assert.Equal(0, form.SaveROM());
                 Assert.Equal(0, form.OpenROM(path));
                 form.LoadLevel(0);
+                Assert.Equal(("", ""), (form.SpriteX.Text, form.SpriteY.Text));
                 var s = SGM2.lvSprite.SpriteData;
+                Assert.Equal((0x180 + 30, 0x140 + 10), (s[0].X, s[0].Y));
                 Assert.Equal((2, 522, 419, 0x801C), (s[1].Param, s[1].X, s[1].Y, s[1].Type));
                 Assert.Equal((3, 0x280, 0x8020), (s[2].Param, s[2].X, s[2].Type));
             }
@@ -82,7 +92,7 @@ namespace Tests
             using (App.Open(LevelRom(), out _))
             {
                 var a = new Sprite(0x8000);
-                Assert.Equal((8, 0x2000), (stdfnc.stdio.ReadUWord(a.SpriteMemory, 0x1A), stdfnc.stdio.ReadUWord(a.SpriteMemory, 0x12)));
+                Assert.Equal((8, 0x6000), (stdfnc.stdio.ReadUWord(a.SpriteMemory, 0x1A), stdfnc.stdio.ReadUWord(a.SpriteMemory, 0x12)));
                 Assert.Equal((ushort)3, a.Animation);
                 Assert.Equal(1, a.FindFirstImage(a.Animation.Value));
                 Assert.Equal(1, a.Palette);

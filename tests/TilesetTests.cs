@@ -44,6 +44,8 @@ namespace Tests
         [Fact]
         public void ChunkList_LoadAddApplyDeleteWrite()
         {
+            SGM2.Tilesetcnt = 1;
+            Call("NextTilesetB_Click"); // タイルセットが1つなら進まない
             Assert.Equal("370100", f.TilesetAdrsBoxB.Text);
             Assert.Equal(2, f.TilesetDataList.Items.Count);
             // 普通の塊の8キャラクタと圧縮した塊の16キャラクタ(VRAMワード0800から)

@@ -188,6 +188,7 @@ namespace SuperGorillaMaker2
                 LevelToolStripComboBox.Items.Add(i.ToString("X2"));
             }
             SpriteList.Items.Clear();
+            SpriteX.Text = SpriteY.Text = "";
             ISDGrid.Rows.Clear();
             ShowSprites();
         }
@@ -202,6 +203,7 @@ namespace SuperGorillaMaker2
             lvISD = new LevelISD(stdio.ReadUWord(ROM, new LADRS(ReadValue("LevelISDTable")), (short)(level * 2)));
             SpImgCache.Clear();
             SpriteList.Items.Clear();
+            SpriteX.Text = SpriteY.Text = "";
             foreach (var s in lvSprite.SpriteData)
             {
                 SpriteList.Items.Add($"#{SpriteList.Items.Count}  {s.Type:X4}  {LevelSprites.FindSpriteName(s.Type)}");

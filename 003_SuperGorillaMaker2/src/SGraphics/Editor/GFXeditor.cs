@@ -426,9 +426,8 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
 		private void NextSpPalA_Click(object sender, System.EventArgs e)
 		{
-			// The check comes before the increment, so the highest number reachable by stepping is
-			// SpPaletteCnt itself.
-			if (spritePalEditor.PalNo < (SuperGorillaMaker2.SpPaletteCnt))
+			// SpPaletteCnt is a count, so stepping stops at the last palette, SpPaletteCnt - 1.
+			if (spritePalEditor.PalNo < (SuperGorillaMaker2.SpPaletteCnt - 1))
 			{
 			spritePalEditor.PalNo++;
 			SpPalNoBoxA.Text = spritePalEditor.PalNo.ToString("X2");
@@ -463,8 +462,8 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
 		private void NextSpImgA_Click(object sender, System.EventArgs e)
 		{
-			// As with palettes, the highest image reachable by stepping is ImageCount itself.
-			if (spritePalEditor.ImgNo < (SuperGorillaMaker2.ImageCount))
+			// As with palettes, stepping stops at ImageCount - 1.
+			if (spritePalEditor.ImgNo < (SuperGorillaMaker2.ImageCount - 1))
 			{
 			spritePalEditor.ImgNo++;
 			SpImgNoBoxA.Text = spritePalEditor.ImgNo.ToString("X4");
@@ -533,8 +532,8 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
 		private void NextTilesetA_Click(object sender, System.EventArgs e)
 		{
-			// The highest tileset reachable by stepping is Tilesetcnt itself.
-			if (fgPalEditor.Tileset < SuperGorillaMaker2.Tilesetcnt)
+			// Stepping stops at the last tileset, Tilesetcnt - 1.
+			if (fgPalEditor.Tileset < SuperGorillaMaker2.Tilesetcnt - 1)
 			{
 			fgPalEditor.Tileset++;
 			TilesetNoBoxA.Text = fgPalEditor.Tileset.ToString("X4");
@@ -683,7 +682,7 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
 		private void NextSpImgB_Click(object sender, System.EventArgs e)
 		{
-			if (spriteImgEditor.ImgNo < SuperGorillaMaker2.ImageCount)
+			if (spriteImgEditor.ImgNo < SuperGorillaMaker2.ImageCount - 1)
 			{
 			spriteImgEditor.ImgNo++;
 			SpImgNoBoxB.Text = spriteImgEditor.ImgNo.ToString("X4");
@@ -730,7 +729,7 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
 		private void NextSpPalB_Click(object sender, System.EventArgs e)
 		{
-			if (spriteImgEditor.PalNo < (SuperGorillaMaker2.SpPaletteCnt))
+			if (spriteImgEditor.PalNo < (SuperGorillaMaker2.SpPaletteCnt - 1))
 			{
 			spriteImgEditor.PalNo++;
 			SpPalNoBoxB.Text = spriteImgEditor.PalNo.ToString("X2");

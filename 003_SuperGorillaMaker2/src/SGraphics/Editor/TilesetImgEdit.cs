@@ -224,8 +224,8 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
         private void NextTilesetB_Click(object sender, EventArgs e)
         {
-            // 地形パレットのタブと同じく、Tilesetcntまで進めます。
-            if (tilesetImgEditor.TilesetNo < SGM2.Tilesetcnt)
+            // 地形パレットのタブと同じく、最後のタイルセット(Tilesetcnt - 1)まで進めます。
+            if (tilesetImgEditor.TilesetNo < SGM2.Tilesetcnt - 1)
             {
                 TilesetNoBoxB.Text = (tilesetImgEditor.TilesetNo + 1).ToString("X4");
                 tilesetImgEditor.Load();

@@ -122,9 +122,7 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     bool HorzFlip = (BitConverter.ToInt16(s.SpriteMemory, 18) & 0x8000) == 0x8000;
                     bool DispSymm = !((BitConverter.ToInt16(s.SpriteMemory, 18) & 0x2000) == 0x2000);
 
-                    var spriteImg = new Bitmap(Img);
-                    var GraphicFixer = Graphics.FromImage(spriteImg);
-
+                    var spriteImg = (Bitmap)Img.Clone();
 
                     // Bit 0x4000 mirrors left to right and bit 0x8000 mirrors top to bottom, since
                     // Rotate180FlipX equals a vertical flip.
@@ -136,6 +134,7 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     {
                         spriteImg.RotateFlip(RotateFlipType.Rotate180FlipX);
                     }
+                    var GraphicFixer = Graphics.FromImage(spriteImg);
 
                     if (DispSymm)
                     {
@@ -163,7 +162,9 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     }
 
 
-                    LocationFix = SpImg.Center;
+                    // Besides the image's center, LocationFix carries the (8, 24) at which the
+                    // image is drawn inside the marker.
+                    LocationFix = new Point(SpImg.Center.X - 8, SpImg.Center.Y - 24);
                     // The 16-pixel header holds the number; the image is drawn 8 pixels in and 24
                     // down.
                     Size = new Size(spriteImg.Width + 16, spriteImg.Height + 32);
@@ -180,10 +181,7 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     g.DrawImage(spriteImg, 8, 0x18);
                     Image = temp;
 
-                    // Besides LocationFix, the extra 8 and 24 shift the marker so the sprite
-                    // image, drawn at (8, 24) inside it, sits where the box would, rather than the
-                    // marker's corner.
-                    Location = new Point(data[index].X - 256 + LocationFix.X - 8, data[index].Y - 256 + LocationFix.Y - 24);
+                    Location = new Point(data[index].X - 256 + LocationFix.X, data[index].Y - 256 + LocationFix.Y);
                 }
             }
 
