@@ -162,11 +162,9 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     }
 
 
-                    // Besides the image's center, LocationFix carries the (8, 24) at which the
-                    // image is drawn inside the marker.
-                    LocationFix = new Point(SpImg.Center.X - 8, SpImg.Center.Y - 24);
                     // The 16-pixel header holds the number; the image is drawn 8 pixels in and 24
-                    // down.
+                    // down, so LocationFix carries that shift besides the image's center.
+                    LocationFix = new Point(SpImg.Center.X - 8, SpImg.Center.Y - 24);
                     Size = new Size(spriteImg.Width + 16, spriteImg.Height + 32);
                     var temp = new Bitmap(Width, Height);
                     var g = Graphics.FromImage(temp);
