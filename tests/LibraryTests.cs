@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using cmpio;
 using stdfnc;
 using Xunit;
@@ -16,6 +17,7 @@ namespace Tests
             var hdr = new byte[1 + 4 + 34];
             hdr[1] = 0x11; hdr[2] = 0x22; hdr[3] = 0x33; hdr[4] = 0x44;
             hdr[5] = 0xCD; hdr[6] = 0xAB;
+            for (int k = 1; k < 17; k++) { hdr[5 + k * 2] = (byte)(0xA0 + k); hdr[6 + k * 2] = (byte)(0xB0 + k); }
             return hdr.Concat(stream).ToArray();
         }
 
@@ -37,6 +39,52 @@ namespace Tests
         public void ExpandData_BackReferenceBeforeStart_ReturnsMinusOne()
         {
             Assert.Equal(-1, decmp.ExpandData(Packed(0xA0, 0x00, 0x00), new LADRS(0), out _));
+        }
+
+        [Fact]
+        public void TestExpandData_DecodesEveryCommandLikeExpandData()
+        {
+            var stream = new System.Collections.Generic.List<byte>();
+            for (int n = 0; n < 270; n += 15) { stream.Add(0x0F); for (int k = n; k < n + 15; k++) { stream.Add((byte)k); } }
+            stream.AddRange(new byte[] {
+                0x90, 0xA0, 0x02, 0xC0, 0x01, 0x04,  // 2バイト前から2バイト、5バイト前から3バイト、0x104バイト前から3バイト
+                0xB0, 0x01, 0x01, 0x99,              // 0x113バイト前から3バイト、半端1: 1バイト
+                0xF1, 0x30, 0x77,                    // T9[2]、0x77を3回
+                0xD1, 0x98, 0xE2, 0x5A, 0x5B,        // 直前の1バイト、直前の2バイト(半端1、2)
+                0x16, 0x79, 0x2A,                    // 0x67、半端9: 4バイト前から2バイト
+                0x00, 0x2B, 0x10, 0x05,              // 半端A: 5バイト前から3バイト、半端B: 0x108バイト前から4バイト
+                0x6C, 0x00, 0x10, 0x4D,              // T9[0]、半端C: 0x104バイト前から3バイト、半端D
+                0x7E, 0x8F, 0x23, 0x0A, 0xB4, 0x15, 0x06, // T2H、半端E、T3H、半端F: T9[3]、半端3～6
+                0x40, 0x50, 0x2C, 0xDE, 0xF7, 0x1A, 0xB8, // T0H、T1H、半端7、半端8
+                0x80, 0x21, 0x32, 0x40, 0x00 });     // 半端0: 2バイト、終了
+            var expected = new byte[] {
+                12, 13, 11, 12, 13, 15, 16, 17, 3, 4, 5, 0x99, 0xA2, 0xB2, 0x77, 0x77, 0x77, 0x77, 0x98, 0x77,
+                0x98, 0x5A, 0x5B, 0x67, 0x98, 0x5A, 0x5A, 0x5B, 0x67, 35, 36, 37, 38, 0xCD, 0xAB, 45, 46, 47, 47,
+                0x33, 47, 0x33, 0x44, 0xA3, 0xB3, 0xAB, 0xAB, 0xAB, 0x11, 0x11, 0x11, 0x11, 0x22, 0x22, 0x22, 0xCD,
+                0xAB, 0x11, 0x11, 0x11, 0x22, 0x22, 0x22, 0xCD, 0xEF, 0x33, 0xAB, 0x44, 0x44, 0x13, 0x24 };
+            var src = Packed(stream.ToArray());
+            var args = new object[] { src, new LADRS(0), null };
+            Assert.Equal(341, typeof(decmp).Assembly.GetType("cmpio.test").GetMethod("ExpandData").Invoke(null, args));
+            Assert.Equal(expected, ((byte[])args[2]).Skip(270));
+            Assert.Equal(341, decmp.ExpandData(src, new LADRS(0), out var buf));
+            Assert.Equal((byte[])args[2], buf);
+        }
+
+        [Fact]
+        public void MakeHeader_RepeatOption_CountsWordsRepeatedAfterTheFirst()
+        {
+            var raw = new byte[] { 0x11, 0x22 }.Concat(Enumerable.Repeat(new byte[] { 0x34, 0x12 }, 20).SelectMany(w => w)).ToArray();
+            Assert.Equal(0x1234, new compress().MakeHeader(raw, 1).f_word[0]);
+        }
+
+        [Fact]
+        public void DataCompress_PackerWritesNothing_ThrowsInsteadOfWaiting()
+        {
+            var dir = RomImage.TempDir();
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cmp.exe"), Path.Combine(dir, "cmp.exe"));
+            Directory.CreateDirectory(Path.Combine(dir, "cmp")); // 出力ファイルを作れません
+            var run = Task.Run(() => new compress().DataCompress(new byte[64], dir + "\\cmp.exe", 1));
+            Assert.Throws<AggregateException>(() => run.Wait(60000));
         }
 
         [Fact]
@@ -167,6 +215,28 @@ namespace Tests
             stdio.WriteWord(buf, (ushort)0x4321, 0x01, 0xA000);
             Assert.Equal(0x4321, stdio.ReadUWordIndirectLong(buf, 0x02, 0x8010));
             Assert.Equal(new byte[] { 0x21, 0x43, 0x00 }, stdio.ReadBytes(buf, new LADRS(0x01A000), 3));
+        }
+
+        [Fact]
+        public void IndexedIndirect_IndexesThePointerOnce_LongIndirectKeepsTheBank()
+        {
+            var buf = new byte[0x30000];
+            stdio.WriteWord(buf, (ushort)0x9000, 0x02, 0x8000);
+            stdio.WriteWord(buf, (ushort)0x9100, 0x02, 0x8002);
+            buf[0x029100] = 0x5A;
+            // 添字はポインタ表の位置にだけ足されます
+            Assert.Equal(new byte[] { 0x5A }, stdio.ReadBytesIndirect(buf, new LADRS(0x028000), 2, 1));
+            stdio.WriteLADRSIndirect(buf, new LADRS(0x01A000), 0x02, 0x8000, 2, false);
+            Assert.Equal(new byte[] { 0x00, 0xA0, 0x01 }, buf.Skip(0x029100).Take(3));
+            stdio.WriteLADRSIndirect(buf, new LADRS(0x01B000), new LADRS(0x028000), 2, false);
+            Assert.Equal(new byte[] { 0x00, 0xB0, 0x01 }, buf.Skip(0x029100).Take(3));
+
+            // ロング間接は3バイトポインタのバンクへ
+            stdio.WriteLADRS(buf, new LADRS(0x01A000), 0x02, 0x8010, false);
+            stdio.WriteWord(buf, (ushort)0x4321, 0x01, 0xA000);
+            Assert.Equal(0x4321, stdio.ReadUWordIndirectLong(buf, new LADRS(0x028010)));
+            stdio.WriteByteIndirectLong(buf, 0x77, new LADRS(0x02800C), 4);
+            Assert.Equal(0x77, buf[0x01A000]);
         }
 
         [Fact]

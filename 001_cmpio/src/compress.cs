@@ -180,10 +180,9 @@ namespace cmpio
                             {
                                 dwcnt.Add(cmp, 1);
                             }
-
-                            precmp = cmp;
                         }
                     }
+                    precmp = cmp;
                 }
 
                 list_wordcnt = new List<KeyValuePair<UInt16, int>>(dwcnt);
@@ -230,7 +229,7 @@ namespace cmpio
             }
             else
             {
-                for (int i = 0; i < 0x11 - list_wordcnt.Count; i++)
+                for (int i = 0; i <= 0x11 - list_wordcnt.Count; i++)
                 {
                     hdr.f_word[i] = list_wordcnt[0].Key;
                 }
@@ -269,18 +268,13 @@ namespace cmpio
             System.IO.File.WriteAllBytes(workdir + "\\hdr", header);
 
 
-            Process p = Process.Start(CmpPath, "\"" + workdir + "\\raw\" \"" + workdir + "\\hdr\" \"" + workdir + "\\cmp\"");
-
-            byte[] outdata;
-            while (true)
+            // 圧縮コマンドの終了を待ってから出力を読みます(出力がなければ例外になります)
+            using (Process p = Process.Start(CmpPath, "\"" + workdir + "\\raw\" \"" + workdir + "\\hdr\" \"" + workdir + "\\cmp\""))
             {
-                try
-                {
-                    outdata = System.IO.File.ReadAllBytes(workdir + "\\cmp");
-                    break;
-                }
-                catch { continue; }
+                p.WaitForExit();
             }
+
+            byte[] outdata = System.IO.File.ReadAllBytes(workdir + "\\cmp");
             byte[] outdata2 = new byte[outdata.Length + 0x01];
             outdata2[0] = 0x00;
             Array.Copy(outdata, 0, outdata2, 1, outdata.Length);

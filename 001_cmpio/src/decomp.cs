@@ -7,7 +7,7 @@ namespace cmpio
     /// </summary>
     struct half
     {
-        private static byte nibble;
+        private byte nibble;
 
         public half(Int32 value)
         {
@@ -21,7 +21,7 @@ namespace cmpio
 
         public static implicit operator Int32(half v)
         {
-            return nibble;
+            return v.nibble;
         }
     }
 

@@ -76,20 +76,20 @@ namespace cmpio {
                             continue;
                         case 0x90:
                             if (((nibble & 0x0F) + 2) > size) { buf = null; return -1; }
-                            buf[size++] = buf[(size - nibble) & 17];
-                            buf[size++] = buf[(size - nibble) & 17];
+                            buf[size] = buf[size - ((nibble & 0x0F) + 2)]; ++size;
+                            buf[size] = buf[size - ((nibble & 0x0F) + 2)]; ++size;
                             continue;
                         case 0xA0:
-                            cmd = (ushort)(nibble & (0x0F + source[i++] + 259));
+                            cmd = (ushort)(source[i++] + (nibble & 0x0F) + 3);
                             if (cmd > size) { buf = null; return -1; }
-                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size++] = buf[size - cmd]; }
+                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
                             continue;
                         case 0xB0:
                             cmd = source[i++];
                             low_nibble = source[i++];
-                            cmd = (ushort)(((cmd << 4) | ((low_nibble >> 4)) + 259));
+                            cmd = (ushort)(((cmd << 4) | (low_nibble >> 4)) + 259);
                             if (cmd > size) { buf = null; return -1; }
-                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size++] = buf[size - cmd]; }
+                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
                             low_nibble &= 0x0F;
                             is4Bit = true;
                             continue;
@@ -97,24 +97,24 @@ namespace cmpio {
                             cmd = (ushort)(source[i++] << 8);
                             cmd = (ushort)(cmd | source[i++]);
                             if (cmd > size) { buf = null; return -1; }
-                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size++] = buf[size - cmd]; }
+                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
                             continue;
                         case 0xD0:
                             if (size < 1) { buf = null; return -1; }
-                            buf[size++] = buf[size - 1];
+                            buf[size] = buf[size - 1]; ++size;
                             low_nibble = nibble & 0x0F;
                             is4Bit = true;
                             continue;
                         case 0xE0:
                             if (size < 2) { buf = null; return -1; }
-                            buf[size++] = buf[size - 2];
-                            buf[size++] = buf[size - 2];
+                            buf[size] = buf[size - 2]; ++size;
+                            buf[size] = buf[size - 2]; ++size;
                             low_nibble = nibble & 0x0F;
                             is4Bit = true;
                             continue;
                         case 0xF0:
-                            buf[size++] = (byte)(buf_w[(nibble & 0x10)]);
-                            buf[size++] = (byte)((buf_w[(nibble & 0x10)]) >> 8);
+                            buf[size++] = (byte)(buf_w[(nibble & 0x0F) + 1]);
+                            buf[size++] = (byte)((buf_w[(nibble & 0x0F) + 1]) >> 8);
                             continue;
                         default: continue;
                     }
@@ -169,48 +169,50 @@ namespace cmpio {
                     case 0x09:
                         nibble = source[i++];
                         if (((nibble >> 4) + 2) > size) { buf = null; return -1; }
-                        buf[size++] = buf[(size - nibble) >> 6];
-                        buf[size++] = buf[(size - nibble) >> 6];
+                        buf[size] = buf[size - ((nibble >> 4) + 2)]; ++size;
+                        buf[size] = buf[size - ((nibble >> 4) + 2)]; ++size;
                         low_nibble = nibble & 0x0F;
                         continue;
                     case 0x0A:
                         nibble = source[i++];
                         low = source[i++];
-                        cmd = (ushort)((nibble >> (4 + (nibble << 4))) | ((low >> 4) + 3));
+                        cmd = (ushort)((((nibble & 0x0F) << 4) | (low >> 4)) + (nibble >> 4) + 3);
                         if (cmd > size) { buf = null; return -1; }
-                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size++] = buf[size - cmd]; }
+                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
+                        low_nibble = low & 0x0F;
                         continue;
                     case 0x0B:
                         nibble = source[i++];
                         cmd = source[i++];
-                        cmd = (ushort)(cmd | ((nibble << 8) + 259));
+                        cmd = (ushort)((((nibble & 0x0F) << 8) | cmd) + 259);
                         if (cmd > size) { buf = null; return -1; }
-                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size++] = buf[size - cmd]; }
+                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
                         is4Bit = false;
                         continue;
                     case 0x0C:
                         nibble = source[i++];
                         cmd = source[i++];
-                        low_nibble = cmd & 0x0F;
-                        cmd = (ushort)((nibble << 12) | (cmd >> 4));
+                        low = source[i++];
+                        low_nibble = low & 0x0F;
+                        cmd = (ushort)(((nibble & 0x0F) << 12) | (cmd << 4) | (low >> 4));
                         if (cmd > size) { buf = null; return -1; }
-                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size++] = buf[size - cmd]; }
+                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
                         continue;
                     case 0x0D:
                         if (size < 1) { buf = null; return -1; }
-                        buf[size++] = buf[size - 1];
+                        buf[size] = buf[size - 1]; ++size;
                         is4Bit = false;
                         continue;
                     case 0x0E:
                         if (size < 2) { buf = null; return -1; }
-                        buf[size++] = buf[size - 2];
-                        buf[size++] = buf[size - 2];
+                        buf[size] = buf[size - 2]; ++size;
+                        buf[size] = buf[size - 2]; ++size;
                         is4Bit = false;
                         continue;
                     case 0x0F:
                         nibble = source[i++];
-                        buf[size++] = (byte)buf_w[nibble >> 5];
-                        buf[size++] = (byte)(buf_w[nibble >> 5] >> 8);
+                        buf[size++] = (byte)buf_w[(nibble >> 4) + 1];
+                        buf[size++] = (byte)(buf_w[(nibble >> 4) + 1] >> 8);
                         low_nibble = nibble & 0x0F;
                         continue;
                     default: continue;

@@ -25,11 +25,7 @@ namespace cmp
             byte[] hdr = File.ReadAllBytes(args[1]);
             var output = new List<byte>(hdr);
             Pack(raw, output);
-            // The caller reads the output as soon as it exists, so it is written under another name
-            // and renamed when whole.
-            string temp = args[2] + ".tmp";
-            File.WriteAllBytes(temp, output.ToArray());
-            File.Move(temp, args[2]);
+            File.WriteAllBytes(args[2], output.ToArray());
             return 0;
         }
 
