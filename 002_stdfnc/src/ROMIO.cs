@@ -15,7 +15,7 @@ namespace stdfnc
         /// <summary>
         /// Rominfo.txtのファイル名です。
         /// </summary>
-        static string rominfoFileName;
+        string rominfoFileName;
         /// <summary>
         /// ROMのヘッダサイズです。
         /// </summary>
@@ -43,8 +43,6 @@ namespace stdfnc
         /// <param name="rominfo">Rominfo.txtのファイル名を指定します。</param>
         public ROMIO(string rominfo)
         {
-            // The file name is held in a static field, so constructing a second ROMIO redirects
-            // rom_open for every instance.
             rominfoFileName = rominfo;
         }
         /// <summary>
@@ -66,7 +64,7 @@ namespace stdfnc
             {
                 Parent = File.ReadAllBytes(ROMname);
             }
-            catch (System.Security.SecurityException) // アクセス権限が不足
+            catch (Exception e) when (e is System.Security.SecurityException || e is UnauthorizedAccessException) // アクセス権限が不足
             {
                 return 3;
             }

@@ -91,7 +91,7 @@ namespace stdfnc
 
         public static ushort ReadUWordIndirectLong(byte[] buffer, LADRS address)
         {
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong));
             return BitConverter.ToUInt16(buffer, address2.AbsoluteLong);
         }
 
@@ -103,7 +103,7 @@ namespace stdfnc
 
         public static ushort ReadUWordIndirectLong(byte[] buffer, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong + index));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong + index));
             return BitConverter.ToUInt16(buffer, address2.AbsoluteLong);
         }
 
@@ -159,7 +159,7 @@ namespace stdfnc
 
         public static short ReadWordIndirectLong(byte[] buffer, LADRS address)
         {
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong));
             return BitConverter.ToInt16(buffer, address2.AbsoluteLong);
         }
 
@@ -171,7 +171,7 @@ namespace stdfnc
 
         public static short ReadWordIndirectLong(byte[] buffer, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong + index));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong + index));
             return BitConverter.ToInt16(buffer, address2.AbsoluteLong);
         }
 
@@ -227,7 +227,7 @@ namespace stdfnc
 
         public static uint ReadUDwordIndirectLong(byte[] buffer, LADRS address)
         {
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong));
             return BitConverter.ToUInt32(buffer, address2.AbsoluteLong);
         }
 
@@ -239,7 +239,7 @@ namespace stdfnc
 
         public static uint ReadUDwordIndirectLong(byte[] buffer, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong + index));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong + index));
             return BitConverter.ToUInt32(buffer, address2.AbsoluteLong);
         }
 
@@ -295,7 +295,7 @@ namespace stdfnc
 
         public static int ReadDwordIndirectLong(byte[] buffer, LADRS address)
         {
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong));
             return BitConverter.ToInt32(buffer, address2.AbsoluteLong);
         }
 
@@ -307,7 +307,7 @@ namespace stdfnc
 
         public static int ReadDwordIndirectLong(byte[] buffer, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong + index));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong + index));
             return BitConverter.ToInt32(buffer, address2.AbsoluteLong);
         }
 
@@ -376,8 +376,8 @@ namespace stdfnc
         public static byte[] ReadBytesIndirect(byte[] buffer, LADRS address, short index, int size)
         {
             byte[] result = new byte[size];
-            ushort address2 = BitConverter.ToUInt16(buffer, address.AbsoluteLong);
-            Array.Copy(buffer, (int)(address.Bank << 16 | address2 + (ushort)index), result, 0, size);
+            ushort address2 = BitConverter.ToUInt16(buffer, address.AbsoluteLong + index);
+            Array.Copy(buffer, (int)(address.Bank << 16 | address2), result, 0, size);
             return result;
         }
 
@@ -392,7 +392,7 @@ namespace stdfnc
         public static byte[] ReadBytesIndirectLong(byte[] buffer, LADRS address, int size)
         {
             byte[] result = new byte[size];
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong));
             Array.Copy(buffer, address2.AbsoluteLong, result, 0, size);
             return result;
         }
@@ -408,7 +408,7 @@ namespace stdfnc
         public static byte[] ReadBytesIndirectLong(byte[] buffer, LADRS address, short index, int size)
         {
             byte[] result = new byte[size];
-            LADRS address2 = new LADRS((int)BitConverter.ToUInt16(buffer, address.AbsoluteLong + index));
+            LADRS address2 = new LADRS(BitConverter.ToInt32(buffer, address.AbsoluteLong + index));
             Array.Copy(buffer, address2.AbsoluteLong, result, 0, size);
             return result;
         }
@@ -484,7 +484,7 @@ namespace stdfnc
 
         public static void WriteByteIndirectLong(byte[] buffer, byte data, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)ReadUWord(buffer, address, index));
+            LADRS address2 = new LADRS(ReadDword(buffer, address, index));
             buffer[(int)address2] = data;
         }
 
@@ -652,14 +652,14 @@ namespace stdfnc
 
         public static void WriteWordIndirectLong(byte[] buffer, short data, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)ReadUWord(buffer, address, index));
+            LADRS address2 = new LADRS(ReadDword(buffer, address, index));
             buffer[(int)address2] = (byte)data;
             buffer[(int)address2 + 1] = (byte)(data >> 8);
         }
 
         public static void WriteWordIndirectLong(byte[] buffer, ushort data, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)ReadUWord(buffer, address, index));
+            LADRS address2 = new LADRS(ReadDword(buffer, address, index));
             buffer[(int)address2] = (byte)data;
             buffer[(int)address2 + 1] = (byte)(data >> 8);
         }
@@ -719,14 +719,14 @@ namespace stdfnc
         {
             if (convert && ladrs.Bank < 64) { ladrs = (LADRS)((int)ladrs + 0xC00000); }
             ushort address2 = ReadUWord(buffer, bank, address, index);
-            for (int i = 0; i < 3; i++) { buffer[bank << 16 | address2 + (ushort)index + i] = (byte)((int)ladrs >> (8 * i)); }
+            for (int i = 0; i < 3; i++) { buffer[bank << 16 | address2 + i] = (byte)((int)ladrs >> (8 * i)); }
         }
 
         public static void WriteLADRSIndirect(byte[] buffer, LADRS ladrs, LADRS address, short index, bool convert = true)
         {
             if (convert && ladrs.Bank < 64) { ladrs = (LADRS)((int)ladrs + 0xC00000); }
             ushort address2 = ReadUWord(buffer, address, index);
-            for (int i = 0; i < 3; i++) { buffer[(byte)address << 16 | address2 + (ushort)index + i] = (byte)((int)ladrs >> (8 * i)); }
+            for (int i = 0; i < 3; i++) { buffer[(byte)address << 16 | address2 + i] = (byte)((int)ladrs >> (8 * i)); }
         }
 
         public static void WriteLADRSIndirectLong(byte[] buffer, LADRS ladrs, byte bank, ushort address, bool convert = true)
@@ -753,7 +753,7 @@ namespace stdfnc
         public static void WriteLADRSIndirectLong(byte[] buffer, LADRS ladrs, LADRS address, short index, bool convert = true)
         {
             if (convert && ladrs.Bank < 64) { ladrs = (LADRS)((int)ladrs + 0xC00000); }
-            LADRS address2 = new LADRS((int)ReadUWord(buffer, address, index));
+            LADRS address2 = new LADRS(ReadDword(buffer, address, index));
             for (int i = 0; i < 3; i++) { buffer[(int)address2 + i] = (byte)((int)ladrs >> (8 * i)); }
         }
 
@@ -899,13 +899,13 @@ namespace stdfnc
 
         public static void WriteDwordIndirectLong(byte[] buffer, int data, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)ReadUWord(buffer, address, index));
+            LADRS address2 = new LADRS(ReadDword(buffer, address, index));
             for (int i = 0; i < 4; i++) { buffer[(int)address2 + i] = (byte)(data >> (8 * i)); }
         }
 
         public static void WriteDwordIndirectLong(byte[] buffer, uint data, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)ReadUWord(buffer, address, index));
+            LADRS address2 = new LADRS(ReadDword(buffer, address, index));
             for (int i = 0; i < 4; i++) { buffer[(int)address2 + i] = (byte)(data >> (8 * i)); }
         }
 
@@ -985,7 +985,7 @@ namespace stdfnc
 
         public static void WriteBytesIndirectLong(byte[] buffer, Byte[] data, LADRS address, short index)
         {
-            LADRS address2 = new LADRS((int)ReadUWord(buffer, address, index));
+            LADRS address2 = new LADRS(ReadDword(buffer, address, index));
             for (int i = 0; i < data.Length; i++) { buffer[(int)address2 + i] = data[i]; }
         }
     }
