@@ -118,6 +118,14 @@ namespace Tests
             Assert.Equal(new byte[] { 0x00, 0xA0, 0xFC }, SGM2.ROM.Skip(GraphicsRom.SpImgBase + 4).Take(3));
             Assert.Equal(before.Skip(GraphicsRom.Image1).Take(0xCE), SGM2.ROM.Skip(0x3CA000).Take(0xCE));
             Assert.Equal("3CA000", f.SpImgAdrsBoxB.Text);
+            // 空か16進でないアドレスはメッセージだけで、何も書きません
+            before = (byte[])SGM2.ROM.Clone();
+            foreach (var bad in new[] { "", "3CZZ" })
+            {
+                f.SpImgAdrsBoxB.Text = bad;
+                Assert.Equal(TextResource.InvalidArgumentException1, Message(() => Handler(f, "SpImgWriteB_Click")));
+            }
+            Assert.Empty(Changed(before));
             f.Close();
         }
     }

@@ -604,7 +604,13 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 
 		private void SpImgWriteB_Click(object sender, System.EventArgs e)
 		{
-			LADRS add = new LADRS(Convert.ToInt32(SpImgAdrsBoxB.Text, 16));
+			LADRS add;
+			try { add = new LADRS(Convert.ToInt32(SpImgAdrsBoxB.Text, 16)); }
+			catch
+			{
+			MessageBox.Show(TextResource.InvalidArgumentException1);
+			return;
+			}
 			// sp.b is written first, and the pair and tile writes below come later. Wherever they
 			// overlap sp.b, the later writes are what ends up in the ROM.
 			stdfnc.stdio.WriteBytes(SuperGorillaMaker2.ROM, spriteImgEditor.sp.b, add);
