@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using SuperGorillaMaker2;
 using SuperGorillaMaker2.Util.Banana;
 using Xunit;
 using static Tests.App;
@@ -75,6 +76,25 @@ namespace Tests
                 Assert.Equal(new byte[] { 0xC0, 0x01, 0xD0, 0x00, 31, 23 }, new[] { SGM2.ROM[t], SGM2.ROM[t + 1], SGM2.ROM[t + 2], SGM2.ROM[t + 3], SGM2.ROM[b | 0x200], SGM2.ROM[b | 0x201] });
                 Assert.Equal(new[] { "31", "23", "0200", "92" }, new[] { Text(d, "WidthBox"), Text(d, "HeightBox"), Text(d, "AddressBox"), Text(d, "CurSizeBox") });
                 Assert.Equal(31, Cells(d).GetLength(0));
+            }
+        }
+
+        [Fact]
+        public void BadSizeOrAddress_ShowsMessageAndWritesNothing()
+        {
+            using (var d = Open())
+            {
+                Select(d, 1);
+                var before = (byte[])SGM2.ROM.Clone();
+                // 読めない幅・アドレスはメッセージだけで、大きさもアドレスも書きません
+                Field<TextBox>(d, "WidthBox").Text = "x";
+                Assert.Equal(TextResource.InvalidArgumentException2, Message(() => Handler(d, "ApplyReload_Click")));
+                Assert.Empty(Changed(before));
+                Field<TextBox>(d, "WidthBox").Text = "2";
+                Field<TextBox>(d, "HeightBox").Text = "9";
+                Field<TextBox>(d, "AddressBox").Text = "G0";
+                Assert.Equal(TextResource.InvalidArgumentException1, Message(() => Handler(d, "ApplyReload_Click")));
+                Assert.Empty(Changed(before));
             }
         }
     }

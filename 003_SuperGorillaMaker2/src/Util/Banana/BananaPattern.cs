@@ -200,6 +200,7 @@ namespace SuperGorillaMaker2.Util.Banana
 			catch
 			{
 				MessageBox.Show(TextResource.InvalidArgumentException2);
+				return;
 			}
 			try
 			{
@@ -208,6 +209,7 @@ namespace SuperGorillaMaker2.Util.Banana
 			catch
 			{
 				MessageBox.Show(TextResource.InvalidArgumentException1);
+				return;
 			}
 			// Width is capped at 31 and height at 23 before anything is written.
 			if (BP.Width > 31)
