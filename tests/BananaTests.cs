@@ -80,12 +80,17 @@ namespace Tests
         }
 
         [Fact]
-        public void BadSizeOrAddress_ShowsMessageAndWritesNothing()
+        public void NoSetOrBadSize_WritesNothing()
         {
             using (var d = Open())
             {
-                Select(d, 1);
+                // 並びを選ぶ前は何も書かず、描きもしません
                 var before = (byte[])SGM2.ROM.Clone();
+                Handler(d, "Apply_Click");
+                Mouse(d, "MouseDown", MouseButtons.Left, 4, 4);
+                Assert.Equal(TextResource.InvalidArgumentException2, Message(() => Handler(d, "ApplyReload_Click")));
+                Assert.Empty(Changed(before));
+                Select(d, 1);
                 // 読めない幅・アドレスはメッセージだけで、大きさもアドレスも書きません
                 Field<TextBox>(d, "WidthBox").Text = "x";
                 Assert.Equal(TextResource.InvalidArgumentException2, Message(() => Handler(d, "ApplyReload_Click")));

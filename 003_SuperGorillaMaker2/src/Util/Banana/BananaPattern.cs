@@ -114,6 +114,11 @@ namespace SuperGorillaMaker2.Util.Banana
 		}
 		private void PatternBox_MouseDown(object sender, MouseEventArgs e)
 		{
+			// Until a layout is chosen there is no pattern to paint.
+			if (BP == null)
+			{
+				return;
+			}
 			if (e.Button == MouseButtons.Left)
 			{
 				IsMouseDown = true;
@@ -282,6 +287,11 @@ namespace SuperGorillaMaker2.Util.Banana
 		}
 		private void Apply_Click(object sender, EventArgs e)
 		{
+			// Until a layout is chosen there is nothing to write.
+			if (BP == null)
+			{
+				return;
+			}
 			// Buffer length comes from CurSize, which follows the width and height boxes;
 			// BP.Pattern is indexed within BP.Width and BP.Height.
 			byte[] writedData = new byte[CurSize - 2];
