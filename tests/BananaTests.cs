@@ -80,6 +80,38 @@ namespace Tests
         }
 
         [Fact]
+        public void SizeBoxes_ApplyPacksLoadedCellsIntoThem_PaintStaysInPattern()
+        {
+            using (var d = Open())
+            {
+                Select(d, 1);
+                var before = (byte[])SGM2.ROM.Clone();
+                // 高さ0では何も詰めず、描くのは読み込んだ並びの中だけ
+                Field<TextBox>(d, "HeightBox").Text = "0";
+                Handler(d, "Apply_Click");
+                Mouse(d, "MouseDown", MouseButtons.Left, 4, 60);
+                Mouse(d, "MouseUp", MouseButtons.Left, 4, 60);
+                Assert.Empty(Changed(before));
+                // 3x6に広げると、右へはみ出したドラッグは(1,2)、増えたセルは空で詰めます
+                Field<TextBox>(d, "WidthBox").Text = "3";
+                Field<TextBox>(d, "HeightBox").Text = "6";
+                Mouse(d, "MouseDown", MouseButtons.Left, 90, 20);
+                Mouse(d, "MouseUp", MouseButtons.Left, 90, 20);
+                Handler(d, "Apply_Click");
+                var b = SGM2.BananaSetsBase.Bank << 16;
+                Assert.Equal(new byte[] { 0x06, 0x0A, 0x00 }, new[] { SGM2.ROM[b | 0x112], SGM2.ROM[b | 0x113], SGM2.ROM[b | 0x114] });
+                Handler(d, "ApplyReload_Click");
+                Assert.Equal(new[,] { { false, false, false, true, true, false }, { true, false, true, false, false, false }, { false, false, false, false, false, false } }, Cells(d));
+                // 高さ0の並び(セルなし)を3x2にして詰めると空のセル
+                SGM2.ROM[b | 0x101] = 0;
+                Select(d, 0);
+                Field<TextBox>(d, "HeightBox").Text = "2";
+                Handler(d, "Apply_Click");
+                Assert.Equal(0, SGM2.ROM[b | 0x102]);
+            }
+        }
+
+        [Fact]
         public void NoSetOrBadSize_WritesNothing()
         {
             using (var d = Open())

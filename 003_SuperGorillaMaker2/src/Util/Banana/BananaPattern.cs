@@ -69,13 +69,14 @@ namespace SuperGorillaMaker2.Util.Banana
 			}
 			else
 			{
-				// One extra 8-pixel row is added at the bottom; each cell is 8x8 pixels.
-				Bitmap patternImage = new Bitmap(BP.Width * 8, BP.Height * 8 + 8);
+				// One extra 8-pixel row is added at the bottom; each cell is 8x8 pixels. The loaded
+				// pattern is drawn at its own size, whatever the width and height boxes say.
+				Bitmap patternImage = new Bitmap(BP.Pattern.GetLength(0) * 8, BP.Pattern.GetLength(1) * 8 + 8);
 				Graphics g = Graphics.FromImage(patternImage);
 				Image banana = Resources.Banana;
-				for (int x = 0; x < BP.Width; x++)
+				for (int x = 0; x < BP.Pattern.GetLength(0); x++)
 				{
-					for (int y = 0; y < BP.Height; y++)
+					for (int y = 0; y < BP.Pattern.GetLength(1); y++)
 					{
 						if (BP.Pattern[x, y])
 						{
@@ -132,19 +133,20 @@ namespace SuperGorillaMaker2.Util.Banana
 			if (IsMouseDown)
 			{
 				// Pixel position is turned into a cell and clamped into the pattern, so a drag
-				// past the edge paints the border cell.
+				// past the edge paints the border cell. The pattern keeps its loaded size while
+				// the width and height boxes change.
 				Point p = new Point(e.X / 8, e.Y / 8);
-				if (p.X >= BP.Width)
+				if (p.X >= BP.Pattern.GetLength(0))
 				{
-					p.X = BP.Width - 1;
+					p.X = BP.Pattern.GetLength(0) - 1;
 				}
 				else if (p.X < 0)
 				{
 					p.X = 0;
 				}
-				if (p.Y >= BP.Height)
+				if (p.Y >= BP.Pattern.GetLength(1))
 				{
-					p.Y = BP.Height - 1;
+					p.Y = BP.Pattern.GetLength(1) - 1;
 				}
 				else if (p.Y < 0)
 				{
@@ -158,17 +160,17 @@ namespace SuperGorillaMaker2.Util.Banana
 			if (IsMouseDown)
 			{
 				Point p = new Point(e.X / 8, e.Y / 8);
-				if (p.X >= BP.Width)
+				if (p.X >= BP.Pattern.GetLength(0))
 				{
-					p.X = BP.Width - 1;
+					p.X = BP.Pattern.GetLength(0) - 1;
 				}
 				else if (p.X < 0)
 				{
 					p.X = 0;
 				}
-				if (p.Y >= BP.Height)
+				if (p.Y >= BP.Pattern.GetLength(1))
 				{
-					p.Y = BP.Height - 1;
+					p.Y = BP.Pattern.GetLength(1) - 1;
 				}
 				else if (p.Y < 0)
 				{
@@ -292,8 +294,9 @@ namespace SuperGorillaMaker2.Util.Banana
 			{
 				return;
 			}
-			// Buffer length comes from CurSize, which follows the width and height boxes;
-			// BP.Pattern is indexed within BP.Width and BP.Height.
+			// Buffer length comes from CurSize, which follows the width and height boxes, and so
+			// do BP.Width and BP.Height; cells beyond the loaded BP.Pattern count as empty, and
+			// a height of 0 packs nothing.
 			byte[] writedData = new byte[CurSize - 2];
 			int outputAddress = 0;
 			int x = 0;
@@ -301,9 +304,9 @@ namespace SuperGorillaMaker2.Util.Banana
 			// eight cells per byte.
 			int y = BP.Height - 1;
 			int bit = 0;
-			while (x < BP.Width)
+			while (x < BP.Width && y >= 0)
 			{
-				if (BP.Pattern[x, y])
+				if (BP.Pattern != null && x < BP.Pattern.GetLength(0) && y < BP.Pattern.GetLength(1) && BP.Pattern[x, y])
 				{
 					writedData[outputAddress] |= (byte)(1 << bit);
 				}
