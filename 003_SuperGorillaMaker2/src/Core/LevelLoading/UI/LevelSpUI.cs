@@ -43,6 +43,7 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                 g.DrawString($"#{SpNo}", font, Brushes.Red, 3, 3);
                 g.DrawString(Param.ToString("X4"), font, Brushes.Red, 3, 17);
                 g.DrawString(SpType.ToString("X4"), font, Brushes.Red, 3, 29);
+                g.Dispose();
                 Image = b;
 
                 Location = new Point(data[index].X - 256 + LocationFix.X, data[index].Y - 256 + LocationFix.Y);
@@ -103,6 +104,7 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     g2.DrawString($"#{SpNo}", font, Brushes.Red, 3, 3);
                     g2.DrawString(Param.ToString("X4"), font, Brushes.Red, 3, 17);
                     g2.DrawString(SpType.ToString("X4"), font, Brushes.Red, 3, 29);
+                    g2.Dispose();
                     Image = b;
 
                     Location = new Point(data[index].X - 256 + LocationFix.X, data[index].Y - 256 + LocationFix.Y);
@@ -155,11 +157,13 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                             0, 0, spriteImg.Width, spriteImg.Height,
                             GraphicsUnit.Pixel,
                             imgAttributes);
+                        imgAttributes.Dispose();
                     }
                     else
                     {
                         GraphicFixer.DrawImage(spriteImg, 0, 0);
                     }
+                    GraphicFixer.Dispose();
 
 
                     // The 16-pixel header holds the number; the image is drawn 8 pixels in and 24
@@ -177,6 +181,7 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     g.DrawRectangle(Line, new Rectangle(0, 0, Width - 1, Height - 1));
                     g.DrawString($"#{SpNo}", font, Brushes.Red, 3, 3);
                     g.DrawImage(spriteImg, 8, 0x18);
+                    g.Dispose();
                     Image = temp;
 
                     Location = new Point(data[index].X - 256 + LocationFix.X, data[index].Y - 256 + LocationFix.Y);
