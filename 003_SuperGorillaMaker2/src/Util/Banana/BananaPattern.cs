@@ -42,7 +42,9 @@ namespace SuperGorillaMaker2.Util.Banana
 			HeightBox.Text = BP.Height.ToString();
 			AddressBox.Text = BP.Address.ToString("X4");
 			PatternBox.BackgroundImage = DrawPattern();
+			Image oldGrid = PatternBox.Image;
 			PatternBox.Image = DrawGrid();
+			oldGrid?.Dispose();
 			if (PatternBox.Image != null)
 			{
 				PatternBox.Size = PatternBox.Image.Size;
@@ -86,6 +88,7 @@ namespace SuperGorillaMaker2.Util.Banana
 						}
 					}
 				}
+				g.Dispose();
 				result = patternImage;
 			}
 			return result;
@@ -109,6 +112,7 @@ namespace SuperGorillaMaker2.Util.Banana
 				{
 					g.DrawLine(Pens.Black, new Point(0, y * 8), new Point(BP.Width * 8 + 8, y * 8));
 				}
+				g.Dispose();
 				result = gridImage;
 			}
 			return result;
@@ -195,7 +199,9 @@ namespace SuperGorillaMaker2.Util.Banana
 			{
 				BP.Pattern[p.X, p.Y] = false;
 			}
+			Image old = PatternBox.BackgroundImage;
 			PatternBox.BackgroundImage = DrawPattern();
+			old?.Dispose();
 		}
 		private void ApplyReload_Click(object sender, EventArgs e)
 		{
@@ -241,7 +247,9 @@ namespace SuperGorillaMaker2.Util.Banana
 			HeightBox.Text = BP.Height.ToString();
 			AddressBox.Text = BP.Address.ToString("X4");
 			PatternBox.BackgroundImage = DrawPattern();
+			Image oldGrid = PatternBox.Image;
 			PatternBox.Image = DrawGrid();
+			oldGrid?.Dispose();
 			if (PatternBox.Image != null)
 			{
 				PatternBox.Size = PatternBox.Image.Size;
