@@ -130,6 +130,25 @@ namespace Tests
                 Assert.Equal("80800D-808016", tab.Text);
                 Assert.Equal(new[] { "80800D A9 05 C2 LDA #$C205", "808010 20 A2 34 JSR $34A2", "808013 12 D0 ORA ($D0)", "808015 EA NOP" },
                     Rows(tab.output));
+
+                // 空や16進でない開始はメッセージを出し、ダイアログは開いたままです。A 16ビットで REP #$10 のあとも A は16ビット
+                new byte[] { 0xC2, 0x10, 0xA9, 0x34, 0x12 }.CopyTo(SuperGorillaMaker2.SuperGorillaMaker2.ROM, 0x9000);
+                var seen = new System.Collections.Generic.List<string>();
+                WithModal(f =>
+                {
+                    Field<TextBox>(f, "dissize").Text = "5";
+                    Field<ComboBox>(f, "RegiSize").SelectedIndex = 3;
+                    foreach (var start in new[] { "", "G1", "809000" })
+                    {
+                        Field<TextBox>(f, "start").Text = start;
+                        try { seen.Add(Message(() => Field<Button>(f, "button1").PerformClick()) + " " + f.DialogResult); }
+                        catch (Exception x) { seen.Add(x.GetType().Name); }
+                    }
+                }, () => Handler(dis, "FromSpecifyedAdrs_Click"));
+                var msg = SuperGorillaMaker2.TextResource.InvalidArgumentException1;
+                Assert.Equal(new[] { msg + " None", msg + " None", " OK" }, seen);
+                tab = (DisassemblePage)Field<TabControl>(dis, "MainPannel").TabPages[2];
+                Assert.Equal(new[] { "809000 C2 10 REP #$10", "809002 A9 34 12 LDA #$1234" }, Rows(tab.output));
             }
         }
 

@@ -33,13 +33,24 @@ namespace SuperGorillaMaker2.Util.ASM._65816
         }
 
         /// <summary>
-        /// Start and length are both read as hexadecimal, and any non-hex text throws here. reg is
-        /// the chosen list position from 0 to 3, or -1 when nothing was picked.
+        /// Start and length are both read as hexadecimal; empty or non-hex text shows a message
+        /// and keeps the dialog open. reg is the chosen list position from 0 to 3, or -1 when
+        /// nothing was picked.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            adrs = Convert.ToInt32(start.Text, 16);
-            size = Convert.ToInt32(dissize.Text, 16);
+            try
+            {
+                adrs = Convert.ToInt32(start.Text, 16);
+                size = Convert.ToInt32(dissize.Text, 16);
+            }
+            catch
+            {
+                MessageBox.Show(TextResource.InvalidArgumentException1);
+                // OKを取り消してダイアログを開いたままにします
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             reg = Convert.ToInt32(RegiSize.SelectedIndex);
         }
 
