@@ -80,6 +80,11 @@ namespace Tests
             Assert.True(ls.Visible);
             Key(ls, Keys.Escape);
             Assert.False(ls.Visible);
+            // エディタの右クリックメニューの「閉じる」でタブを閉じます
+            ed.ContextMenuStrip.Show(ed, 5, 5);
+            ed.ContextMenuStrip.Items[0].PerformClick();
+            Assert.Equal(0, Field<TabControl>(form, "tabControl1").TabCount);
+            Assert.True(ed.IsDisposed);
             Project.MainForm.Close();
         }
 

@@ -47,13 +47,14 @@ namespace SuperGorillaMaker2.Util.ASM
 			Editor.Size = new System.Drawing.Size(200, 100);
 			Editor.TabIndex = 0;
 			Editor.Text = "";
+			Editor.ContextMenuStrip = TabClose;
 			//
 			//TabClose
 			//
 			TabClose.Name = "contextMenuStrip1";
 			TabClose.Size = new System.Drawing.Size(61, 4);
 			TabClose.Text = "閉じる";
-			TabClose.Click += new System.EventHandler(this.TabClose_Click);
+			TabClose.Items.Add(TabClose.Text, null, new System.EventHandler(this.TabClose_Click));
 			this.Controls.Add(Editor);
 			this.ResumeLayout(false);
 
@@ -65,6 +66,8 @@ namespace SuperGorillaMaker2.Util.ASM
 		/// </summary>
 		private void TabClose_Click(System.Object sender, System.EventArgs e)
 		{
+			// 先にフォーカスをタブコントロールへ移します(Monoではフォーカスのある最後のタブを外すと例外になります)
+			this.Parent.Focus();
 			this.Dispose();
 		}
 	}
