@@ -114,9 +114,9 @@ namespace SuperGorillaMaker2.Util.ASM.SPC700
         public static readonly string[] OpcodeTable =
         {
             //0x**	00		01		02		03		04		05		06		07		08		09		0A		0B		0C		0D		0E		0F
-	    /*0x00*/"00 NOP", "01 TCALL0", "02 SET1", "03 BBS", "04 OR", "05 OR", "06 OR", "07 OR", "08 OR", "09 OR,", "0A OR1", "0B ASL", "0C ASL", "0D PUSH", "0E TEST1", "0F BRK",
+	    /*0x00*/"00 NOP", "01 TCALL0", "02 SET1", "03 BBS", "04 OR", "05 OR", "06 OR", "07 OR", "08 OR", "09 OR", "0A OR1", "0B ASL", "0C ASL", "0D PUSH", "0E TEST1", "0F BRK",
             //0x**	10		11		12		13		14		15		16		17		18		19		1A		1B		1C		1D		1E		1F
-	    /*0x10*/"10 BPL", "11 TCALL1", "12 CLR1", "13 BBC", "14 OR", "15 OR", "16 OR", "17 OR", "18 OR,", "19 OR", "1A DECW", "1B ASL", "1C ASL", "1D DEC", "1E CMP", "1F JMP",
+	    /*0x10*/"10 BPL", "11 TCALL1", "12 CLR1", "13 BBC", "14 OR", "15 OR", "16 OR", "17 OR", "18 OR", "19 OR", "1A DECW", "1B ASL", "1C ASL", "1D DEC", "1E CMP", "1F JMP",
             //0x**	20		21		22		23		24		25		26		27		28		29		2A		2B		2C		2D		2E		2F
 	    /*0x20*/"20 CLRP", "21 TCALL2", "22 SET1", "23 BBS", "24 AND", "25 AND", "26 AND", "27 AND", "28 AND", "29 AND", "2A OR1", "2B ROL", "2C ROL", "2D PUSH", "2E CBNE", "2F BRA",
             //0x**	30		31		32		33		34		35		36		37		38		39		3A		3B		3C		3D		3E		3F
@@ -134,24 +134,24 @@ namespace SuperGorillaMaker2.Util.ASM.SPC700
             //0x**	90		91		92		93		94		95		96		97		98		99		9A		9B		9C		9D		9E		9F
 	    /*0x90*/"90 BCC", "91 TCALL9", "92 CLR1", "93 BBC", "94 ADC", "95 ADC", "96 ADC", "97 ADC", "98 ADC", "99 ADC", "9A SUBW", "9B DEC", "9C DEC", "9D MOV", "9E DIV", "9F XCN",
             //0xA0		A1		A2		A3		A4		A5		A6		A7		A8		A9		AA		AB		AC		AD		AE		AF
-	    /*0xA0*/"A0 EI", "A1 TCALL1", "A2 SET1", "A3 BBS", "A4 SBC", "A5 SBC", "A6 SBC", "A7 SBC", "A8 SBC", "A9 SBC", "AA MOV1", "AB INC", "AC INC", "AD CMP", "AE POP", "AF MOV",
+	    /*0xA0*/"A0 EI", "A1 TCALL10", "A2 SET1", "A3 BBS", "A4 SBC", "A5 SBC", "A6 SBC", "A7 SBC", "A8 SBC", "A9 SBC", "AA MOV1", "AB INC", "AC INC", "AD CMP", "AE POP", "AF MOV",
 	    //0xB0		B1		B2		B3		B4		B5		B6		B7		B8		B9		BA		BB		BC		BD		BE		BF
-	    /*0xB0*/"B0 BCS", "B1 TCALL1", "B2 CLR1", "B3 BBC", "B4 SBC", "B5 SBC", "B6 SBC", "B7 SBC", "B8 SBC", "B9 SBC", "BA MOVW", "BB INC", "BC INC", "BD MOV", "BE DAS", "BF MOV",
+	    /*0xB0*/"B0 BCS", "B1 TCALL11", "B2 CLR1", "B3 BBC", "B4 SBC", "B5 SBC", "B6 SBC", "B7 SBC", "B8 SBC", "B9 SBC", "BA MOVW", "BB INC", "BC INC", "BD MOV", "BE DAS", "BF MOV",
 	    //0xC0		C1		C2		C3		C4		C5		C6		C7		C8		C9		CA		CB		CC		CD		CE		CF
-	    /*0xC0*/"C0 DI", "C1 TCALL1", "C2 SET1", "C3 BBS", "C4 MOV", "C5 MOV", "C6 MOV", "C7 MOV", "C8 CMP", "C9 MOV", "CA MOV1", "CB MOV", "CC MOV", "CD MOV", "CE POP", "CF MUL",
+	    /*0xC0*/"C0 DI", "C1 TCALL12", "C2 SET1", "C3 BBS", "C4 MOV", "C5 MOV", "C6 MOV", "C7 MOV", "C8 CMP", "C9 MOV", "CA MOV1", "CB MOV", "CC MOV", "CD MOV", "CE POP", "CF MUL",
 	    //0xD0		D1		D2		D3		D4		D5		D6		D7		D8		D9		DA		DB		DC		DD		DE		DF
-	    /*0xD0*/"D0 BNE", "D1 TCALL1", "D2 CLR1", "D3 BBC", "D4 MOV", "D5 MOV", "D6 MOV", "D7 MOV", "D8 MOV", "D9 MOV", "DA MOVW", "DB MOV", "DC DEC", "DD MOV", "DE CBNE", "DF DAA",
+	    /*0xD0*/"D0 BNE", "D1 TCALL13", "D2 CLR1", "D3 BBC", "D4 MOV", "D5 MOV", "D6 MOV", "D7 MOV", "D8 MOV", "D9 MOV", "DA MOVW", "DB MOV", "DC DEC", "DD MOV", "DE CBNE", "DF DAA",
 	    //0xE0		E1		E2		E3		E4		E5		E6		E7		E8		E9		EA		EB		EC		ED		EE		EF
-	    /*0xE0*/"E0 CLRV", "E1 TCALL1", "E2 SET1", "E3 BBS", "E4 MOV", "E5 MOV", "E6 MOV", "E7 MOV", "E8 MOV", "E9 MOV", "EA NOT1", "EB MOV", "EC MOV", "ED NOTC", "EE POP", "EF SLEEP",
+	    /*0xE0*/"E0 CLRV", "E1 TCALL14", "E2 SET1", "E3 BBS", "E4 MOV", "E5 MOV", "E6 MOV", "E7 MOV", "E8 MOV", "E9 MOV", "EA NOT1", "EB MOV", "EC MOV", "ED NOTC", "EE POP", "EF SLEEP",
 	    //0xF0		F1		F2		F3		F4		F5		F6		F7		F8		F9		FA		FB		FC		FD		FE		FF
-	    /*0xF0*/"F0 BEQ", "F1 TCALL1", "F2 CLR1", "F3 BBC", "F4 MOV", "F5 MOV", "F6 MOV", "F7 MOV", "F8 MOV", "F9 MOV", "FA MOV", "FB MOV", "FC INC", "FD MOV", "FE DBNZ", "FF STOP"
+	    /*0xF0*/"F0 BEQ", "F1 TCALL15", "F2 CLR1", "F3 BBC", "F4 MOV", "F5 MOV", "F6 MOV", "F7 MOV", "F8 MOV", "F9 MOV", "FA MOV", "FB MOV", "FC INC", "FD MOV", "FE DBNZ", "FF STOP"
         };
 
         /// <summary>
         /// Short labels in the 65816-like style. Each entry is the code as two upper-case hex
         /// digits, a space, then the name used in Mmem65C816style. The rules are the same as in
         /// OpcodeTable: the index equals the leading hex pair, and the hex prefix, not the name,
-        /// identifies the code. Many codes share a name here as well, for example LDA for E4 to E9
+        /// identifies the code. Many codes share a name here as well, for example LDA for E4 to E8
         /// and F4 to F7. The two label tables are parallel, so switching style for the same index
         /// swaps only the name part.
         /// </summary>
@@ -201,7 +201,7 @@ namespace SuperGorillaMaker2.Util.ASM.SPC700
             "D0 BNE", "D1 JSD", "D2 CL6", "D3 BBC", "D4 STA", "D5 STA", "D6 STA", "D7 STA", "D8 STX", "D9 STX", "DA STW", "DB STY", "DC DEY", "DD TYA", "DE CBN", "DF DAA",
             //0xE0	E1		E2		E3		E4		E5		E6		E7		E8		E9		EA		EB		EC		ED		EE		EF
             //0xE0
-            "E0 CLV", "E1 JSE", "E2 SE7", "E3 BBS", "E4 LDA", "E5 LDA", "E6 LDA", "E7 LDA", "E8 LDA", "E9 LDA", "EA NOT", "EB LDY", "EC LDY", "ED NTC", "EE PLY", "EF WAI",
+            "E0 CLV", "E1 JSE", "E2 SE7", "E3 BBS", "E4 LDA", "E5 LDA", "E6 LDA", "E7 LDA", "E8 LDA", "E9 LDX", "EA NOT", "EB LDY", "EC LDY", "ED NTC", "EE PLY", "EF WAI",
             //0xF0	F1		F2		F3		F4		F5		F6		F7		F8		F9		FA		FB		FC		FD		FE		FF
             //0xF0
             "F0 BEQ", "F1 JSF", "F2 CL7", "F3 BBC", "F4 LDA", "F5 LDA", "F6 LDA", "F7 LDA", "F8 LDX", "F9 LDX", "FA MOV", "FB LDY", "FC INY", "FD TAY", "FE DBN", "FF STP"
