@@ -363,11 +363,13 @@ namespace SuperGorillaMaker2.Util.ASM._65816
         }
 
         /// <summary>
-        /// Closing is always cancelled, so the form and its tabs outlive the close button.
+        /// Closing is always cancelled and the form hidden, so the form and its tabs outlive the
+        /// close button.
         /// </summary>
         private void dis65816_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             e.Cancel = true;
+            this.Hide();
         }
 
         private void FromSpecifyedAdrs_Click(object sender, System.EventArgs e)
@@ -668,9 +670,9 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                                     }
                                     if (membuf[StartAdrs + 2] != ope1[2])
                                     {
-                                        // Skips by two after a first-byte match fails on the
-                                        // second. A match starting at StartAdrs+1 is not tested.
-                                        StartAdrs += 2;
+                                        // Steps one byte on, so a match starting at StartAdrs+1
+                                        // is still tested.
+                                        StartAdrs++;
                                         continue;
                                     }
                                     // The row prints the bytes in ROM order: opcode, low (OR1),
@@ -713,7 +715,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
 
                                     if (membuf[StartAdrs + 2] != opeand2_d[2])
                                     {
-                                        StartAdrs += 2;
+                                        StartAdrs++;
                                         continue;
                                     }
                                 }
@@ -758,12 +760,12 @@ namespace SuperGorillaMaker2.Util.ASM._65816
 
                             if (membuf[StartAdrs + 2] != opeand3[2])
                             {
-                                StartAdrs += 2;
+                                StartAdrs++;
                                 continue;
                             }
                             if (membuf[StartAdrs + 3] != opeand3[3])
                             {
-                                StartAdrs += 3;
+                                StartAdrs++;
                                 continue;
                             }
                         }
