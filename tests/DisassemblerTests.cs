@@ -134,19 +134,23 @@ namespace Tests
                 // 空や16進でない開始はメッセージを出し、ダイアログは開いたままです。A 16ビットで REP #$10 のあとも A は16ビット
                 new byte[] { 0xC2, 0x10, 0xA9, 0x34, 0x12 }.CopyTo(SuperGorillaMaker2.SuperGorillaMaker2.ROM, 0x9000);
                 var seen = new System.Collections.Generic.List<string>();
+                int closing = 0;
                 WithModal(f =>
                 {
+                    f.FormClosing += (s, e) => closing++;
                     Field<TextBox>(f, "dissize").Text = "5";
                     Field<ComboBox>(f, "RegiSize").SelectedIndex = 3;
-                    foreach (var start in new[] { "", "G1", "809000" })
+                    foreach (var start in new[] { "", "G1" })
                     {
                         Field<TextBox>(f, "start").Text = start;
-                        try { seen.Add(Message(() => Field<Button>(f, "button1").PerformClick()) + " " + f.DialogResult); }
+                        try { seen.Add(Message(() => Field<Button>(f, "button1").PerformClick()) + " " + f.DialogResult + " " + closing); }
                         catch (Exception x) { seen.Add(x.GetType().Name); }
                     }
+                    Field<TextBox>(f, "start").Text = "809000";
+                    Field<Button>(f, "button1").PerformClick();
                 }, () => Handler(dis, "FromSpecifyedAdrs_Click"));
                 var msg = SuperGorillaMaker2.TextResource.InvalidArgumentException1;
-                Assert.Equal(new[] { msg + " None", msg + " None", " OK" }, seen);
+                Assert.Equal(new[] { msg + " None 0", msg + " None 0" }, seen);
                 tab = (DisassemblePage)Field<TabControl>(dis, "MainPannel").TabPages[2];
                 Assert.Equal(new[] { "809000 C2 10 REP #$10", "809002 A9 34 12 LDA #$1234" }, Rows(tab.output));
             }

@@ -35,7 +35,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
         /// <summary>
         /// Start and length are both read as hexadecimal; empty or non-hex text shows a message
         /// and keeps the dialog open. reg is the chosen list position from 0 to 3, or -1 when
-        /// nothing was picked.
+        /// nothing was picked. The dialog closes with OK only once both values are read.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
@@ -47,11 +47,10 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             catch
             {
                 MessageBox.Show(TextResource.InvalidArgumentException1);
-                // OKを取り消してダイアログを開いたままにします
-                this.DialogResult = DialogResult.None;
                 return;
             }
             reg = Convert.ToInt32(RegiSize.SelectedIndex);
+            this.DialogResult = DialogResult.OK;
         }
 
         protected override void Dispose(bool disposing)
@@ -75,7 +74,6 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             this.label1 = new System.Windows.Forms.Label();
             base.SuspendLayout();
             resources.ApplyResources(this.button1, "button1");
-            this.button1.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button1.Name = "button1";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
