@@ -133,7 +133,7 @@ namespace cmpio
             Dictionary<UInt16, int> dwcnt = new Dictionary<UInt16, int>();
             Dictionary<UInt16, int> dsamecnt = new Dictionary<UInt16, int>();
             List<KeyValuePair<UInt16, int>> list_wordcnt;
-            if (hdr.option == (int)0x00)
+            if (hdr.option == 0x00)
             {
                 Random rand = new Random();
                 for (int i = 0; i < 1024; i++)

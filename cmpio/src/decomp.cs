@@ -225,17 +225,17 @@ namespace cmpio
                             {
                                 byte offset = source[ladrs];
                                 ladrs++;
-                                byte repeatcnt = (byte)(((offset & 0xF0) >> 4) + 2);
+                                byte ofs = (byte)(((offset & 0xF0) >> 4) + 2);
 
-                                if (dstadrs < repeatcnt || repeatcnt < 2)
+                                if (dstadrs < ofs || ofs < 2)
                                 {
                                     return -1;
                                 }
 
-                                buf[dstadrs] = buf[dstadrs - repeatcnt];
+                                buf[dstadrs] = buf[dstadrs - ofs];
                                 dstadrs++;
 
-                                buf[dstadrs] = buf[dstadrs - repeatcnt];
+                                buf[dstadrs] = buf[dstadrs - ofs];
                                 dstadrs++;
 
                                 Nibble = (byte)(offset & 0x0F);
@@ -396,7 +396,7 @@ namespace cmpio
                  *  以下はコマンド部
                  */
 
-                byte nxt = ((byte)source[ladrs]);
+                byte nxt = source[ladrs];
                 ladrs++;
 
                 byte b_hi = (byte)((nxt & 0xF0) >> 4);
@@ -576,23 +576,23 @@ namespace cmpio
                          * コマンド=A; 2byteオフセットからの繰返書込み
                          */
                         {
-                            byte cnt2;
+                            byte offset;
                             byte repeatcnt = (byte)((nxt & 0x0F) + 3);
 
-                            cnt2 = source[ladrs];
+                            offset = source[ladrs];
                             ladrs++;
 
-                            int cnt3;
-                            cnt3 = cnt2 + repeatcnt;
+                            int ofs;
+                            ofs = offset + repeatcnt;
 
-                            if (dstadrs < cnt3)
+                            if (dstadrs < ofs)
                             {
                                 return -1;
                             }
 
                             for (int j = 0; j < repeatcnt; j++)
                             {
-                                buf[dstadrs] = buf[dstadrs - cnt3];
+                                buf[dstadrs] = buf[dstadrs - ofs];
                                 dstadrs++;
                             }
 
@@ -610,17 +610,17 @@ namespace cmpio
                             nxt = source[ladrs];
                             ladrs++;
 
-                            int cnt2 = ((offset << 4) | ((nxt & 0xF0) >> 4)) + 0x103;
+                            int ofs = ((offset << 4) | ((nxt & 0xF0) >> 4)) + 0x103;
 
 
-                            if (dstadrs < cnt2 || cnt > cnt2)
+                            if (dstadrs < ofs || cnt > ofs)
                             {
                                 return -1;
                             }
 
                             for (int j = 0; j < cnt; j++)
                             {
-                                buf[dstadrs] = buf[dstadrs - cnt2];
+                                buf[dstadrs] = buf[dstadrs - ofs];
                                 dstadrs++;
                             }
 
@@ -640,16 +640,16 @@ namespace cmpio
                             nxt = source[ladrs];
                             ladrs++;
 
-                            int cnt2 = ((offset << 8) | nxt);
+                            int ofs = ((offset << 8) | nxt);
 
-                            if (dstadrs < cnt2 || cnt > cnt2)
+                            if (dstadrs < ofs || cnt > ofs)
                             {
                                 return -1;
                             }
 
                             for (int j = 0; j < cnt; j++)
                             {
-                                buf[dstadrs] = buf[dstadrs - cnt2];
+                                buf[dstadrs] = buf[dstadrs - ofs];
                                 dstadrs++;
                             }
 

@@ -9,7 +9,7 @@ namespace cmpio {
             bool is4Bit = false;
             byte nibble;
             byte low;
-            ushort cmd;
+            ushort ofs;
             int low_nibble = 0;
             buf = new byte[ 65536 ];
             int size = 0;
@@ -80,24 +80,24 @@ namespace cmpio {
                             buf[size] = buf[size - ((nibble & 0x0F) + 2)]; ++size;
                             continue;
                         case 0xA0:
-                            cmd = (ushort)(source[i++] + (nibble & 0x0F) + 3);
-                            if (cmd > size) { buf = null; return -1; }
-                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
+                            ofs = (ushort)(source[i++] + (nibble & 0x0F) + 3);
+                            if (ofs > size) { buf = null; return -1; }
+                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - ofs]; }
                             continue;
                         case 0xB0:
-                            cmd = source[i++];
+                            ofs = source[i++];
                             low_nibble = source[i++];
-                            cmd = (ushort)(((cmd << 4) | (low_nibble >> 4)) + 259);
-                            if (cmd > size) { buf = null; return -1; }
-                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
+                            ofs = (ushort)(((ofs << 4) | (low_nibble >> 4)) + 259);
+                            if (ofs > size) { buf = null; return -1; }
+                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - ofs]; }
                             low_nibble &= 0x0F;
                             is4Bit = true;
                             continue;
                         case 0xC0:
-                            cmd = (ushort)(source[i++] << 8);
-                            cmd = (ushort)(cmd | source[i++]);
-                            if (cmd > size) { buf = null; return -1; }
-                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
+                            ofs = (ushort)(source[i++] << 8);
+                            ofs = (ushort)(ofs | source[i++]);
+                            if (ofs > size) { buf = null; return -1; }
+                            for (int j = 0; j < ((nibble & 0x0F) + 3); ++j, ++size) { buf[size] = buf[size - ofs]; }
                             continue;
                         case 0xD0:
                             if (size < 1) { buf = null; return -1; }
@@ -176,27 +176,27 @@ namespace cmpio {
                     case 0x0A:
                         nibble = source[i++];
                         low = source[i++];
-                        cmd = (ushort)((((nibble & 0x0F) << 4) | (low >> 4)) + (nibble >> 4) + 3);
-                        if (cmd > size) { buf = null; return -1; }
-                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
+                        ofs = (ushort)((((nibble & 0x0F) << 4) | (low >> 4)) + (nibble >> 4) + 3);
+                        if (ofs > size) { buf = null; return -1; }
+                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - ofs]; }
                         low_nibble = low & 0x0F;
                         continue;
                     case 0x0B:
                         nibble = source[i++];
-                        cmd = source[i++];
-                        cmd = (ushort)((((nibble & 0x0F) << 8) | cmd) + 259);
-                        if (cmd > size) { buf = null; return -1; }
-                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
+                        ofs = source[i++];
+                        ofs = (ushort)((((nibble & 0x0F) << 8) | ofs) + 259);
+                        if (ofs > size) { buf = null; return -1; }
+                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - ofs]; }
                         is4Bit = false;
                         continue;
                     case 0x0C:
                         nibble = source[i++];
-                        cmd = source[i++];
+                        ofs = source[i++];
                         low = source[i++];
                         low_nibble = low & 0x0F;
-                        cmd = (ushort)(((nibble & 0x0F) << 12) | (cmd << 4) | (low >> 4));
-                        if (cmd > size) { buf = null; return -1; }
-                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - cmd]; }
+                        ofs = (ushort)(((nibble & 0x0F) << 12) | (ofs << 4) | (low >> 4));
+                        if (ofs > size) { buf = null; return -1; }
+                        for (int j = 0; j < ((nibble >> 4) + 3); ++j, ++size) { buf[size] = buf[size - ofs]; }
                         continue;
                     case 0x0D:
                         if (size < 1) { buf = null; return -1; }
