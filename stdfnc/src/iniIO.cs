@@ -12,7 +12,7 @@ namespace stdfnc
         /// <summary>
         /// キーの文字列を取得します。ファイル・セクション・キーがない場合は既定値を返します。
         /// </summary>
-        /// <param name="size">バッファーのサイズ。コピーされるのは最大 size - 1 文字です。</param>
+        /// <param name="nSize">バッファーのサイズ。コピーされるのは最大 nSize - 1 文字です。</param>
         /// <returns>コピーした文字数。</returns>
         public static uint GetPrivateProfileString(string lpAppName, string lpKeyName, string lpDefault, StringBuilder lpReturnedString, uint nSize, string lpFileName)
         {

@@ -361,7 +361,7 @@ namespace stdfnc
         {
             byte[] result = new byte[size];
             ushort address2 = BitConverter.ToUInt16(buffer, address.AbsoluteLong);
-            Array.Copy(buffer, (int)(address.Bank << 16 | address2), result, 0, size);
+            Array.Copy(buffer, address.Bank << 16 | address2, result, 0, size);
             return result;
         }
 
@@ -377,7 +377,7 @@ namespace stdfnc
         {
             byte[] result = new byte[size];
             ushort address2 = BitConverter.ToUInt16(buffer, address.AbsoluteLong + index);
-            Array.Copy(buffer, (int)(address.Bank << 16 | address2), result, 0, size);
+            Array.Copy(buffer, address.Bank << 16 | address2, result, 0, size);
             return result;
         }
 
@@ -449,19 +449,19 @@ namespace stdfnc
         public static void WriteByteIndirect(byte[] buffer, byte data, LADRS address)
         {
             ushort address2 = ReadUWord(buffer, address);
-            buffer[(int)((byte)address << 16 | (int)address2)] = data;
+            buffer[(byte)address << 16 | address2] = data;
         }
 
         public static void WriteByteIndirect(byte[] buffer, byte data, byte bank, ushort address, short index)
         {
             ushort address2 = ReadUWord(buffer, bank, address, index);
-            buffer[(int)(bank << 16 | address2)] = data;
+            buffer[bank << 16 | address2] = data;
         }
 
         public static void WriteByteIndirect(byte[] buffer, byte data, LADRS address, short index)
         {
             ushort address2 = ReadUWord(buffer, address, index);
-            buffer[(int)((byte)address << 16 | (int)address2)] = data;
+            buffer[(byte)address << 16 | address2] = data;
         }
 
         public static void WriteByteIndirectLong(byte[] buffer, byte data, byte bank, ushort address)
@@ -569,15 +569,15 @@ namespace stdfnc
         public static void WriteWordIndirect(byte[] buffer, short data, LADRS address)
         {
             ushort address2 = ReadUWord(buffer, address);
-            buffer[(int)((byte)address << 16 | (int)address2)] = (byte)data;
-            buffer[(int)((byte)address << 16 | (int)(address2 + 1))] = (byte)(data >> 8);
+            buffer[(byte)address << 16 | address2] = (byte)data;
+            buffer[(byte)address << 16 | (address2 + 1)] = (byte)(data >> 8);
         }
 
         public static void WriteWordIndirect(byte[] buffer, ushort data, LADRS address)
         {
             ushort address2 = ReadUWord(buffer, address);
-            buffer[(int)((byte)address << 16 | (int)address2)] = (byte)data;
-            buffer[(int)((byte)address << 16 | (int)(address2 + 1))] = (byte)(data >> 8);
+            buffer[(byte)address << 16 | address2] = (byte)data;
+            buffer[(byte)address << 16 | (address2 + 1)] = (byte)(data >> 8);
         }
 
         public static void WriteWordIndirect(byte[] buffer, short data, byte bank, ushort address, short index)
@@ -597,15 +597,15 @@ namespace stdfnc
         public static void WriteWordIndirect(byte[] buffer, short data, LADRS address, short index)
         {
             ushort address2 = ReadUWord(buffer, address, index);
-            buffer[(int)((byte)address << 16 | (int)address2)] = (byte)data;
-            buffer[(int)((byte)address << 16 | (int)(address2 + 1))] = (byte)(data >> 8);
+            buffer[(byte)address << 16 | address2] = (byte)data;
+            buffer[(byte)address << 16 | (address2 + 1)] = (byte)(data >> 8);
         }
 
         public static void WriteWordIndirect(byte[] buffer, ushort data, LADRS address, short index)
         {
             ushort address2 = ReadUWord(buffer, address, index);
-            buffer[(int)((byte)address << 16 | (int)address2)] = (byte)data;
-            buffer[(int)((byte)address << 16 | (int)(address2 + 1))] = (byte)(data >> 8);
+            buffer[(byte)address << 16 | address2] = (byte)data;
+            buffer[(byte)address << 16 | (address2 + 1)] = (byte)(data >> 8);
         }
 
         public static void WriteWordIndirectLong(byte[] buffer, short data, byte bank, ushort address)
