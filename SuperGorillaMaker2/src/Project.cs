@@ -30,7 +30,7 @@ namespace SuperGorillaMaker2
         public static string valueEu = PersonalDirectory + "\\iniFiles\\valueEu.ini";
 
         /// <summary>
-        /// Left null here; presumably assigned from the Ja, Us or Eu paths once a region is known.
+        /// ROMを開いたときに、そのリージョンのJa・Us・Euのファイル名が入ります。
         /// </summary>
         public static string rominfo;
         public static string sprites;

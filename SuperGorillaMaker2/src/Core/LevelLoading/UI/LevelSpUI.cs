@@ -51,7 +51,7 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
             else
             {
                 var SpImgExtracter = new SGraphics.SpriteImage();
-                var s = new Sprite((int)SpType);
+                var s = new Sprite(SpType);
                 int ImgId;
 
                 ImgId = ReadUWord(s.SpriteMemory, 0x1A) / 4;
@@ -120,25 +120,25 @@ namespace SuperGorillaMaker2.Core.LevelLoading.UI
                     }
                     Img = SpImg.Image;
 
-                    bool VertFlip = (BitConverter.ToInt16(s.SpriteMemory, 18) & 0x4000) == 0x4000;
-                    bool HorzFlip = (BitConverter.ToInt16(s.SpriteMemory, 18) & 0x8000) == 0x8000;
-                    bool DispSymm = !((BitConverter.ToInt16(s.SpriteMemory, 18) & 0x2000) == 0x2000);
+                    bool HorzFlip = (BitConverter.ToInt16(s.SpriteMemory, 18) & 0x4000) == 0x4000;
+                    bool VertFlip = (BitConverter.ToInt16(s.SpriteMemory, 18) & 0x8000) == 0x8000;
+                    bool Translucent = !((BitConverter.ToInt16(s.SpriteMemory, 18) & 0x2000) == 0x2000);
 
                     var spriteImg = (Bitmap)Img.Clone();
 
                     // Bit 0x4000 mirrors left to right and bit 0x8000 mirrors top to bottom, since
                     // Rotate180FlipX equals a vertical flip.
-                    if (VertFlip)
+                    if (HorzFlip)
                     {
                         spriteImg.RotateFlip(RotateFlipType.RotateNoneFlipX);
                     }
-                    if (HorzFlip)
+                    if (VertFlip)
                     {
                         spriteImg.RotateFlip(RotateFlipType.Rotate180FlipX);
                     }
                     var GraphicFixer = Graphics.FromImage(spriteImg);
 
-                    if (DispSymm)
+                    if (Translucent)
                     {
 
                         var matrix = new System.Drawing.Imaging.ColorMatrix();
