@@ -262,14 +262,14 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 		private System.Windows.Forms.TextBox BGInfo;
 		private System.Windows.Forms.CheckBox SetPriority;
 		/// <summary>
+		/// 開いているグラフィックエディタです。メインウィンドウが作るときに設定し、各タブのエディタはここからフォームを使います。
+		/// </summary>
+		public static GFXeditor obj;
+		/// <summary>
 		/// Each editor object is created once with the form, so its numbers and loaded data persist
 		/// across tab switches. The palette tab uses spritePalEditor and the sprite image tab uses
 		/// spriteImgEditor, each with its own state.
 		/// </summary>
-		/// <summary>
-		/// 開いているグラフィックエディタです。メインウィンドウが作るときに設定し、各タブのエディタはここからフォームを使います。
-		/// </summary>
-		public static GFXeditor obj;
 		private SNESGraphics snesGraphics = new SNESGraphics();
 		private SpritePalEdit spritePalEditor = new SpritePalEdit();
 		private FGPalEdit fgPalEditor = new FGPalEdit();
@@ -393,9 +393,9 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 		{
 			// This is the reverse of the split in SpPalPreview_MouseDown, so R 31, G 0, B 31 gives
 			// 0x7C1F. Bit 15 stays clear as long as each channel is at most 31.
-			ushort col1 = (ushort)((int)SpPalR.Value | ((int)SpPalG.Value << 5) | ((int)SpPalB.Value << 10));
-			SpPalSNES.Text = col1.ToString("X4");
-			SpPalColPreview.BackColor = snesGraphics.DecodeRGB555(col1);
+			ushort col = (ushort)((int)SpPalR.Value | ((int)SpPalG.Value << 5) | ((int)SpPalB.Value << 10));
+			SpPalSNES.Text = col.ToString("X4");
+			SpPalColPreview.BackColor = snesGraphics.DecodeRGB555(col);
 		}
 
 		private void SpPalColApply_Click(object sender, System.EventArgs e)
@@ -499,9 +499,9 @@ namespace SuperGorillaMaker2.SGraphics.Editor
 		private void FGPalX_ValueChanged(object sender, System.EventArgs e)
 		{
 			// Same packing as SpPalX_ValueChanged.
-			ushort col1 = (ushort)((int)FGPalR.Value | ((int)FGPalG.Value << 5) | ((int)FGPalB.Value << 10));
-			FGPalSNES.Text = col1.ToString("X4");
-			FGPalColPreview.BackColor = snesGraphics.DecodeRGB555(col1);
+			ushort col = (ushort)((int)FGPalR.Value | ((int)FGPalG.Value << 5) | ((int)FGPalB.Value << 10));
+			FGPalSNES.Text = col.ToString("X4");
+			FGPalColPreview.BackColor = snesGraphics.DecodeRGB555(col);
 		}
 
 		private void FGPalColApply_Click(object sender, System.EventArgs e)

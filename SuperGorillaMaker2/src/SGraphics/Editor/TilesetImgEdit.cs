@@ -100,7 +100,7 @@ namespace SuperGorillaMaker2.SGraphics.Editor
         {
             var f = GFXeditor.obj;
             var c = Tileset.Chunks[i];
-            f.DataAdrsBox.Text = ((int)c.Address).ToString("X6");
+            f.DataAdrsBox.Text = c.Address.ToString("X6");
             f.DataSizeBox.Text = c.Size.ToString("X4");
             f.VRAMEntryBox.Text = c.VRAMAddress.ToString("X4");
             return c;
