@@ -354,7 +354,7 @@ namespace SuperGorillaMaker2.Util.ASM
 			Int32 intResult = SendMessage(this.Handle, EM_GETLANGOPTIONS, 0, 0);
 
 			//フォント自動調整の変数を削除 大文字の処理で『i』が入力できない不具合の防止
-			intResult &= ~((Int32)IMF_DUALFONT);
+			intResult &= ~IMF_DUALFONT;
 
 			//フォント自動調整を適用
 			SendMessage(this.Handle, EM_SETLANGOPTIONS, 0, intResult);
@@ -423,7 +423,7 @@ namespace SuperGorillaMaker2.Util.ASM
 						//完全一致
 						case FindType.Match:
 							// Exact match compares both strings after upper-casing.
-							if (Microsoft.VisualBasic.Strings.StrConv(this._CurrentText, Microsoft.VisualBasic.VbStrConv.Uppercase) == Microsoft.VisualBasic.Strings.StrConv((string)item, Microsoft.VisualBasic.VbStrConv.Uppercase))
+							if (Microsoft.VisualBasic.Strings.StrConv(this._CurrentText, Microsoft.VisualBasic.VbStrConv.Uppercase) == Microsoft.VisualBasic.Strings.StrConv(item, Microsoft.VisualBasic.VbStrConv.Uppercase))
 							{
 								matched = true;
 							}

@@ -273,8 +273,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                             dp.output.Items.Add(string.Format(OpcodeGrammar.Mnem[OC], CurAdrs.AbsoluteLong, OC, membuf[++CurAdrs], membuf[++CurAdrs], (++CurAdrs).Absolute + w));
                             continue;
                         default:
-                            Int32 NUM = this.ORnum[OC];
-                            switch (NUM)
+                            switch (this.ORnum[OC])
                             {
                                 case 0:
                                     dp.output.Items.Add(string.Format(OpcodeGrammar.Mnem[OC], CurAdrs.AbsoluteLong, OC));
@@ -595,18 +594,18 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                     // may be left empty to match one operand byte only.
                     switch (OpeCode)
                     {
-                        case 9:
-                        case 41:
-                        case 73:
-                        case 105:
-                        case 137:
-                        case 160:
-                        case 162:
-                        case 169:
-                        case 192:
-                        case 201:
-                        case 224:
-                        case 233:
+                        case 0x09:
+                        case 0x29:
+                        case 0x49:
+                        case 0x69:
+                        case 0x89:
+                        case 0xA0:
+                        case 0xA2:
+                        case 0xA9:
+                        case 0xC0:
+                        case 0xC9:
+                        case 0xE0:
+                        case 0xE9:
 
                             byte? opeand2;
                             try
@@ -849,17 +848,17 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             if (!cb.Checked) { return; }
 
             Int32 StartAdrs = 0x800000;
-            byte[] SearchRegex = { OpeCode, 0x00 };
+            byte[] SearchPattern = { OpeCode, 0x00 };
 
             while (StartAdrs >= 0)
             {
-                StartAdrs = Array.IndexOf(membuf, SearchRegex[0], StartAdrs);
+                StartAdrs = Array.IndexOf(membuf, SearchPattern[0], StartAdrs);
 
                 if (StartAdrs < 0) { break; }
 
                 try
                 {
-                    SearchRegex[1] = membuf[StartAdrs + 1];
+                    SearchPattern[1] = membuf[StartAdrs + 1];
                 }
                 catch
                 {
@@ -867,8 +866,8 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                 }
 
                 sbyte sb;
-                if (SearchRegex[1] >= 128) { sb = (sbyte)(SearchRegex[1] - 256); }
-                else { sb = (sbyte)SearchRegex[1]; }
+                if (SearchPattern[1] >= 128) { sb = (sbyte)(SearchPattern[1] - 256); }
+                else { sb = (sbyte)SearchPattern[1]; }
 
                 // Only the low 16 bits of the target are compared, so a short branch matches an
                 // address of that value in any bank. For example, D0 10 at 808000 targets 8012.
@@ -877,7 +876,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                     StartAdrs++;
                     continue;
                 }
-                SearchList.Items.Add(string.Format("{0:X6}: {1:X2} {2:X2} \t\t{3} ${4:X4}", StartAdrs, SearchRegex[0], SearchRegex[1], cb.Text, SearchAdrs.Absolute));
+                SearchList.Items.Add(string.Format("{0:X6}: {1:X2} {2:X2} \t\t{3} ${4:X4}", StartAdrs, SearchPattern[0], SearchPattern[1], cb.Text, SearchAdrs.Absolute));
                 StartAdrs += 2;
             }
         }
@@ -887,11 +886,11 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             if (!cb.Checked) { return; }
 
             Int32 StartAdrs = 0x800000;
-            byte[] SearchRegex = { 0x82, 0x00, 0x00 };
+            byte[] SearchPattern = { 0x82, 0x00, 0x00 };
 
             while (StartAdrs >= 0)
             {
-                StartAdrs = Array.IndexOf(membuf, SearchRegex[0], StartAdrs);
+                StartAdrs = Array.IndexOf(membuf, SearchPattern[0], StartAdrs);
 
                 if (StartAdrs < 0) { break; }
 
@@ -909,9 +908,9 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                 {
                     break;
                 }
-                SearchRegex[1] = membuf[StartAdrs + 1];
-                SearchRegex[2] = membuf[StartAdrs + 2];
-                SearchList.Items.Add(string.Format("{0:X6}: {1:X2} {2:X2} {3:X2} \t BRL ${4:X4}", StartAdrs, SearchRegex[0], SearchRegex[1], SearchRegex[2], SearchAdrs.Absolute));
+                SearchPattern[1] = membuf[StartAdrs + 1];
+                SearchPattern[2] = membuf[StartAdrs + 2];
+                SearchList.Items.Add(string.Format("{0:X6}: {1:X2} {2:X2} {3:X2} \t BRL ${4:X4}", StartAdrs, SearchPattern[0], SearchPattern[1], SearchPattern[2], SearchAdrs.Absolute));
                 StartAdrs += 3;
             }
         }
@@ -922,23 +921,23 @@ namespace SuperGorillaMaker2.Util.ASM._65816
 
             Int32 StartAdrs = 0x800000;
             // JMP and JSR match the address's low and high bytes in ROM order and ignore the bank.
-            byte[] SearchRegex = { OpeCode, (byte)(SearchAdrs.Absolute & 0xFF), (byte)((SearchAdrs.Absolute >> 8) & 0xFF) };
+            byte[] SearchPattern = { OpeCode, (byte)(SearchAdrs.Absolute & 0xFF), (byte)((SearchAdrs.Absolute >> 8) & 0xFF) };
 
             while (StartAdrs >= 0)
             {
-                StartAdrs = Array.IndexOf(membuf, SearchRegex[0], StartAdrs);
+                StartAdrs = Array.IndexOf(membuf, SearchPattern[0], StartAdrs);
 
                 if (StartAdrs < 0) { break; }
 
                 try
                 {
-                    if (membuf[StartAdrs + 1] != SearchRegex[1])
+                    if (membuf[StartAdrs + 1] != SearchPattern[1])
                     {
                         StartAdrs++;
                         continue;
                     }
 
-                    if (membuf[StartAdrs + 2] != SearchRegex[2])
+                    if (membuf[StartAdrs + 2] != SearchPattern[2])
                     {
                         StartAdrs++;
                         continue;
@@ -948,7 +947,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                 {
                     break;
                 }
-                SearchList.Items.Add(string.Format("{0:X6}: {1:X2} {2:X2} {3:X2} \t{4} ${5:X4}", StartAdrs, SearchRegex[0], SearchRegex[2], SearchRegex[1], cb.Text, SearchAdrs.Absolute));
+                SearchList.Items.Add(string.Format("{0:X6}: {1:X2} {2:X2} {3:X2} \t{4} ${5:X4}", StartAdrs, SearchPattern[0], SearchPattern[2], SearchPattern[1], cb.Text, SearchAdrs.Absolute));
                 StartAdrs += 3;
             }
         }
@@ -959,28 +958,28 @@ namespace SuperGorillaMaker2.Util.ASM._65816
 
             Int32 StartAdrs = 0x800000;
             // JML and JSL also match the bank byte as the fourth byte.
-            byte[] SearchRegex = { OpeCode, (byte)(SearchAdrs.Absolute & 0xFF), (byte)((SearchAdrs.Absolute >> 8) & 0xFF), SearchAdrs.Bank };
+            byte[] SearchPattern = { OpeCode, (byte)(SearchAdrs.Absolute & 0xFF), (byte)((SearchAdrs.Absolute >> 8) & 0xFF), SearchAdrs.Bank };
 
             while (StartAdrs >= 0)
             {
-                StartAdrs = Array.IndexOf(membuf, SearchRegex[0], StartAdrs);
+                StartAdrs = Array.IndexOf(membuf, SearchPattern[0], StartAdrs);
 
                 if (StartAdrs < 0) { break; }
                 try
                 {
-                    if (membuf[StartAdrs + 1] != SearchRegex[1])
+                    if (membuf[StartAdrs + 1] != SearchPattern[1])
                     {
                         StartAdrs++;
                         continue;
                     }
 
-                    if (membuf[StartAdrs + 2] != SearchRegex[2])
+                    if (membuf[StartAdrs + 2] != SearchPattern[2])
                     {
                         StartAdrs++;
                         continue;
                     }
 
-                    if (membuf[StartAdrs + 3] != SearchRegex[3])
+                    if (membuf[StartAdrs + 3] != SearchPattern[3])
                     {
                         StartAdrs++;
                         continue;
@@ -990,7 +989,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                 {
                     break;
                 }
-                SearchList.Items.Add(string.Format("{0:X6}: {1:X2} {2:X2} {3:X2} {4:X2} \t{5} ${6:X6}", StartAdrs, SearchRegex[0], SearchRegex[3], SearchRegex[2], SearchRegex[1], cb.Text, SearchAdrs.AbsoluteLong));
+                SearchList.Items.Add(string.Format("{0:X6}: {1:X2} {2:X2} {3:X2} {4:X2} \t{5} ${6:X6}", StartAdrs, SearchPattern[0], SearchPattern[3], SearchPattern[2], SearchPattern[1], cb.Text, SearchAdrs.AbsoluteLong));
                 StartAdrs += 4;
             }
         }

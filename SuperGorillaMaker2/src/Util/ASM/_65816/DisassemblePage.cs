@@ -31,32 +31,32 @@ namespace SuperGorillaMaker2.Util.ASM._65816
             {
                 // The first six characters are the line's own address, written by the {0:X6}
                 // template.
-                int num = Convert.ToInt32(str.Substring(0, 6), 16);
-                int num2;
+                int DumpedAddr = Convert.ToInt32(str.Substring(0, 6), 16);
+                int TargetAddr;
                 try
                 {
                     // The text after the last '$' is the operand. Indirect forms keep a trailing
                     // bracket, so they fail to parse and the click is ignored.
-                    num2 = Convert.ToInt32(str.Substring(str.LastIndexOf("$") + 1), 16);
+                    TargetAddr = Convert.ToInt32(str.Substring(str.LastIndexOf("$") + 1), 16);
                 }
                 catch
                 {
                     return;
                 }
-                num2 &= 16777215;
+                TargetAddr &= 0xFFFFFF;
                 // Branches print four digits, so a zero bank takes the clicked line's bank. For
                 // example, BNE $C020 at 02C010 targets 02C020.
-                if ((num2 & 16711680) == 0)
+                if ((TargetAddr & 0xFF0000) == 0)
                 {
-                    num2 |= (num & 16711680);
+                    TargetAddr |= (DumpedAddr & 0xFF0000);
                 }
                 // This returns the first item starting with the address, or -1 if the target is
                 // outside the listing.
-                int num3 = this.output.FindString(num2.ToString("X6"));
-                if (num3 != -1)
+                int TargetDumpedIndex = this.output.FindString(TargetAddr.ToString("X6"));
+                if (TargetDumpedIndex != -1)
                 {
-                    this.CallStack.Add(new LADRS(num));
-                    this.output.SelectedIndex = num3;
+                    this.CallStack.Add(new LADRS(DumpedAddr));
+                    this.output.SelectedIndex = TargetDumpedIndex;
                 }
             }
         }

@@ -49,7 +49,7 @@ namespace SuperGorillaMaker2.Util.ASM._65816
                 MessageBox.Show(TextResource.InvalidArgumentException1);
                 return;
             }
-            reg = Convert.ToInt32(RegiSize.SelectedIndex);
+            reg = RegiSize.SelectedIndex;
             this.DialogResult = DialogResult.OK;
         }
 
